@@ -1,4 +1,3 @@
-using SyvoMex.Extentions;
 using SyvoMex.Interfaces;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using SyvoMex.Extentions;
 using System;
 using System.IO;
 using System.Net;

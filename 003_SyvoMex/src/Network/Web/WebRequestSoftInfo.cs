@@ -1,5 +1,3 @@
-using SyvoMex.Extentions;
-
 using SyvoMex.Model.Versionning;
 
 namespace SyvoMex.Network.Web
@@ -11,7 +9,10 @@ namespace SyvoMex.Network.Web
     public class WebRequestSoftInfo
     {
         const string DEFAULT_SERVICE_URL = "https://versions-service.example";
-        string StrTargetUrl { get; set; } = DEFAULT_SERVICE_URL;
+        /// <summary>
+        /// Address of the version service; a setting, so it can point at another server.
+        /// </summary>
+        public string StrTargetUrl { get; set; } = DEFAULT_SERVICE_URL;
 
         public WebRequestSoftInfo()
         {

@@ -274,7 +274,7 @@ namespace SyvoMex.Tools.Buffer
                     else if (session.BufferLoopsSinceLastResults == 1)
                     {
                         // Boucle circulaire passée après la dernière lecture, récupération restante du buffer jusqu'à la fin puis depuis le début du buffer jusqu'à l'index courant
-                        if (m_CurrentWriteIndex < session.LastReadIndex)
+                        if (m_CurrentWriteIndex <= session.LastReadIndex)
                         {
                             results.AddRange(GetData(session.LastReadIndex + 1, Capacity - 1));
                             if (m_CurrentWriteIndex > 0)

@@ -1,3 +1,4 @@
+using SyvoMex.Crypto.Utils;
 using System;
 
 namespace SyvoMex.Tools.Format

@@ -202,9 +202,8 @@ namespace SyvoMex.Tools.Files.Ini
         {
             if (ContainsSection(section))
             {
-                // Looks up the bracketed form, so this throws if the section was found only under
-                // a key that contains a bracket but differs from the bracketed form.
-                foreach (var entry in this[getTabbedSection(section)])
+                // The name as given first (such as the unnamed section), else its bracketed form.
+                foreach (var entry in this[ContainsKey(section) ? section : getTabbedSection(section)])
                 {
                     if (entry.key != null)
                     {
