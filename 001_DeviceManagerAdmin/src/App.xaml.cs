@@ -15,6 +15,8 @@ namespace DeviceManagerAdmin
 
         public App()
         {
+            // The toolkit's XAML namespace is known once its Init has run.
+            new Xamarin.CommunityToolkit.Initializer.XCTInitCaller().CallInit();
             InitializeComponent();
 
             MainPage = new NavigationPage(new MainPage());

@@ -1,5 +1,4 @@
 using DeviceManagerAdmin.Ressources;
-using DeviceManagerAdmin.ViewModels;
 using MvvmHelpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -3,7 +3,6 @@ using System.Linq;
 using Android.Nfc;
 using Android.OS;
 using Android.Views;
-using Android.Widget;
 
 using AndroidX.Fragment.App;
 using Android.Nfc.Tech;

@@ -1,13 +1,6 @@
-using DeviceManagerAdmin.Factories.Export.Types;
 using DeviceManagerAdmin.FactoriesBle.enums;
 using DeviceManagerAdmin.MarkupExtension;
 using DeviceManagerAdmin.Models;
-using DeviceManagerAdmin.Services.Navigation;
-using DeviceManagerAdmin.Services.Popup;
-using DeviceManagerAdmin.View;
-using DeviceManagerAdmin.View.Capteurs;
-using DeviceManagerAdmin.ViewModels;
-using DeviceManagerAdmin.ViewModels.Capteurs;
 using Xamarin.Forms;
 
 namespace DeviceManagerAdmin.Factories.Export

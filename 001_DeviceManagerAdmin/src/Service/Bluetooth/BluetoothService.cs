@@ -5,14 +5,12 @@ using System.Threading.Tasks;
 using System.Text;
 
 using Xamarin.Forms;
-using System.ComponentModel.DataAnnotations;
 using Plugin.BluetoothLE;
 using DeviceManagerAdmin.Models.Ui.Bluetooth;
 using DeviceManagerAdmin.FactoriesBle;
 using ElaTagClassLibrary;
 using DeviceManagerAdmin.Models;
 using Plugin.BluetoothLE.Android;
-using Plugin.BluetoothLE.Internals;
 
 namespace DeviceManagerAdmin.Service.Bluetooth
 {

@@ -24,7 +24,7 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth
     {
         private BluetoothTag CurrentTag;
 
-        private Command cardValue_Clicked;
+        private Xamarin.Forms.Command cardValue_Clicked;
 
         //Attributes
         private string tagName;
@@ -279,7 +279,7 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth
                 // left behind. Progress is hidden only after that.
                 BluetoothController.GetInstance().Disconnect();
                 DialogService.HideProgress();
-                await DialogService.ShowAlertAsync(GetLangRessource("DIALOG_FAIL_CONNECT"), GetLangRessource("DIALOG_WARNING"), GetLangRessource("DIALOG_OK"));
+                await DialogService.ShowAlertAsync(GetLangRessource("DIALOG_FAIL_CONNECT"), GetLangRessource("DIALOG_WARNING_TITLE"), GetLangRessource("DIALOG_LABEL_OK"));
             }
         }
 
@@ -299,7 +299,7 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth
             else
             {
                 BluetoothController.GetInstance().Disconnect();
-                await DialogService.ShowAlertAsync(GetLangRessource("DIALOG_FAIL_CONNECT"), GetLangRessource("DIALOG_WARNING"), GetLangRessource("DIALOG_OK"));
+                await DialogService.ShowAlertAsync(GetLangRessource("DIALOG_FAIL_CONNECT"), GetLangRessource("DIALOG_WARNING_TITLE"), GetLangRessource("DIALOG_LABEL_OK"));
 
             }
         }
@@ -331,7 +331,7 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth
             get
             {
                 // The command is created on first read and reused after that.
-                return cardValue_Clicked ?? (cardValue_Clicked = new Command<string>(param =>
+                return cardValue_Clicked ?? (cardValue_Clicked = new Xamarin.Forms.Command<string>(param =>
                 {
                     OnCardValue_Clicked(param);
                 }));

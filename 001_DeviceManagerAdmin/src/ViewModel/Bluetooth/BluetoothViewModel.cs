@@ -14,6 +14,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace DeviceManagerAdmin.ViewModel.Bluetooth
 {
@@ -37,8 +38,8 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth
             { eTagType.CUSTOM, false }
         };
         
-        private Command _favorite_Clicked;
-        private Command _tag_Clicked;
+        private Xamarin.Forms.Command _favorite_Clicked;
+        private Xamarin.Forms.Command _tag_Clicked;
         private ObservableCollection<BluetoothTag> _itemsBle = new ObservableCollection<BluetoothTag>();
         private ICommand _searchCommand;
         private string _searchText = string.Empty;
@@ -249,17 +250,17 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth
         /// Both commands are created once and reused. The parameter is the tag name.
         /// </summary>
         public ICommand Favorite_Clicked =>
-            _favorite_Clicked ?? (_favorite_Clicked = new Command<string>((string param) =>
+            _favorite_Clicked ?? (_favorite_Clicked = new Xamarin.Forms.Command<string>((string param) =>
             { Onfavorite_Clicked(param); return; }));
         public ICommand Tag_Clicked =>
-            _tag_Clicked ?? (_tag_Clicked = new Command<string>((string param) =>
+            _tag_Clicked ?? (_tag_Clicked = new Xamarin.Forms.Command<string>((string param) =>
             { Ontag_Clicked(param); return; }));
         public ObservableCollection<BluetoothTag> ItemsBle { get => _itemsBle; set => SetProperty(ref _itemsBle, value); }
         /// <summary>
         /// The entered text is not used here. SearchText is read as each tag arrives, so clearing
         /// the list lets it refill under the current search.
         /// </summary>
-        public ICommand SearchCommand => _searchCommand ?? (_searchCommand = new Command<string>((text) => { ItemsBle.Clear(); FactoryBluetooth.getInstance().ClearList(); }));
+        public ICommand SearchCommand => _searchCommand ?? (_searchCommand = new Xamarin.Forms.Command<string>((text) => { ItemsBle.Clear(); FactoryBluetooth.getInstance().ClearList(); }));
         public string SearchText{ get => _searchText; set => SetProperty(ref _searchText, value); }
         public ObservableCollection<FilterBle> ItemsFilter { get => _itemsFilter; set => SetProperty(ref _itemsFilter, value); }
         public bool NoFilter_Check { get => _noFilter_Check; set { SetProperty(ref _noFilter_Check, value); removeFilter(value); } }

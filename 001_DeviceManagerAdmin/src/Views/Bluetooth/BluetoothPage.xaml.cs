@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 namespace DeviceManagerAdmin.Views.Bluetooth
 {

@@ -1,6 +1,6 @@
 namespace DeviceManagerAdmin.Droid.Service.Storage
 {
-    public class FileSystemImplementation : DeviceManagerAdmin.Service.Storage.IFileSystem
+    public class FileSystemImplementation : DeviceManagerAdmin.Controls.IFileSystem
     {
         public string GetExternalStorage()
         {

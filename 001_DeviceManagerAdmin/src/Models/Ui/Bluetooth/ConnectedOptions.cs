@@ -29,6 +29,15 @@ namespace DeviceManagerAdmin.Models.Ui.Bluetooth
             set { option = value; OnPropertyChanged("Option"); }
         }
         #endregion
+        #region Hardware
+        private string hardware;
+
+        public string Hardware
+        {
+            get { return hardware; }
+            set { hardware = value; OnPropertyChanged("Hardware"); }
+        }
+        #endregion
         #region Led
         private bool led;
 

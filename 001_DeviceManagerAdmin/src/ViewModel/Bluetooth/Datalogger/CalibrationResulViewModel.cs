@@ -4,10 +4,12 @@ using System.Windows.Input;
 using DeviceManagerAdmin.MarkupExtension;
 using DeviceManagerAdmin.Ressources;
 using DeviceManagerAdmin.Service;
+using DeviceManagerAdmin.Utils;
 using DeviceManagerAdmin.ViewModel.Base;
 using MvvmHelpers.Commands;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace DeviceManagerAdmin.ViewModel.Bluetooth.Datalogger
 {

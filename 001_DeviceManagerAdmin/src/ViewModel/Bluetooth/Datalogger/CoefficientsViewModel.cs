@@ -3,17 +3,13 @@ using DeviceManagerAdmin.ViewModel.Base;
 using System.Windows.Input;
 using MvvmHelpers.Commands;
 using Xamarin.Forms;
-using DeviceManagerAdmin.Helpers;
 using System.Threading.Tasks;
 
-using DeviceManagerAdmin.Model.Bluetooth.ElaErrors;
-using DeviceManagerAdmin.Model.Bluetooth;
 
 
 using Acr.UserDialogs;
 
 
-using DeviceManagerAdmin.Services.Navigation;
 using DeviceManagerAdmin.Controls;
 using DeviceManagerAdmin.MarkupExtension;
 using DeviceManagerAdmin.Service;

@@ -1,20 +1,15 @@
 using DeviceManagerAdmin.AppConfiguration;
-using DeviceManagerAdmin.Factories.Datalogger;
 using DeviceManagerAdmin.Factories.Export;
 using DeviceManagerAdmin.FactoriesBle;
-using DeviceManagerAdmin.FactoriesBle.Commands.Calibration;
 using DeviceManagerAdmin.FactoriesBle.enums;
-using DeviceManagerAdmin.Interfaces;
 using DeviceManagerAdmin.Models.Datagrid;
 using DeviceManagerAdmin.Models.Ui;
 using DeviceManagerAdmin.Models.Ui.Bluetooth;
 using DeviceManagerAdmin.MarkupExtension;
 using DeviceManagerAdmin.Ressources;
 using DeviceManagerAdmin.Service;
-using DeviceManagerAdmin.View.Bluetooth.Datalogger;
 using DeviceManagerAdmin.ViewModel.Base;
 using Plugin.BluetoothLE;
-using Plugin.BluetoothLE.Server;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -23,7 +18,6 @@ using System.Windows.Input;
 using MvvmHelpers.Commands;
 using Xamarin.Forms;
 using Xamarin.Essentials;
-using DeviceManagerAdmin.Models.Ui.Tag;
 using DeviceManagerAdmin.ViewModel.Bluetooth;
 
 namespace DeviceManagerAdmin.ViewModel.Bluetooth.Datalogger

@@ -1,14 +1,10 @@
 using System;
-using DeviceManagerAdmin.Factories.Filename;
-using DeviceManagerAdmin.Factories.Reports;
 using DeviceManagerAdmin.MarkupExtension;
-using DeviceManagerAdmin.Models.Ui.Report;
 using DeviceManagerAdmin.Service;
 using DeviceManagerAdmin.ViewModel.Base;
 using ElaTagClassLibrary.ElaTags.Bluetooth.Configuration.V200;
 using ElaTagClassLibrary.ElaTags.Bluetooth.Configuration.V300;
 using ElaTagClassLibrary.ElaTags.Common.Configuration;
-using DeviceManagerAdmin.ViewModel.Nfc.Logistic;
 using DeviceManagerAdmin.Utils;
 using ElaTagClassLibrary.ElaTags.Bluetooth;
 using System.Threading.Tasks;

@@ -1,4 +1,3 @@
-using ElaTagClassLibrary.ViewModels.Bluetooth;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;

@@ -1,4 +1,3 @@
-using DeviceManagerAdmin.ViewModels.Bluetooth.Datalogger;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -7,8 +7,15 @@ namespace DeviceManagerAdmin.Views.Nfc.Configuration
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MenuNfc : ContentView
     {
+        internal bool is_clear = false;
+
+        /// <summary>
+        /// Code-behind for the NFC configuration menu; the view's layout and entries are declared
+        /// in the matching markup file.
+        /// </summary>
         public MenuNfc()
         {
+            // Must run first, since it builds the controls from the markup.
             InitializeComponent();
         }
 

@@ -1,4 +1,3 @@
-using DeviceManagerAdmin.ViewModels.Nfc.Datalogger.Config;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,0 +1,19 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace ElaTagClassLibrary.ElaTags.Wirepas.Configuration.V110
+{
+    /// <summary>
+    /// Wirepas tag holding two records: its configuration, then its values.
+    /// </summary>
+    public class TagWleValues : TagWle
+    {
+        /// <summary>
+        /// Both records joined by RECORD_JSON, as the Droid Tools split them.
+        /// </summary>
+        public override string toJson()
+        {
+            return base.toJson() + RECORD_JSON + (values ?? new JObject()).ToString(Formatting.None);
+        }
+    }
+}
