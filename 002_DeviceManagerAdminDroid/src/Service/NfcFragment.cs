@@ -210,6 +210,8 @@ namespace DeviceManagerAdmin.Droid.Service
         {
             try
             {
+                // The header goes on a copy, so a retry after a failed write sends raw as it came.
+                string raw = this.raw;
                 // Sends WRITING_TAG only after connecting, so a failed connect reports FAIL_TAG
                 // alone.
                 tag.Connect();

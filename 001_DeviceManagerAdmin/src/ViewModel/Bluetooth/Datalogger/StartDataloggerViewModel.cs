@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using DeviceManagerAdmin.Ressources;
@@ -26,7 +27,7 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth.Datalogger
         private async Task OnStartDatalogger_Clicked()
         {
             string cmd = ElaCommands.DATALOGGER_START + DataService.getInstance().Password + " "
-                + DateBinding.ToString("dd/MM/yyyy") + " " + TimeBinding.ToString("hh\\:mm\\:ss") + " " + GmtBinding;
+                + DateBinding.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + " " + TimeBinding.ToString("hh\\:mm\\:ss") + " " + GmtBinding;
             await Application.Current.MainPage.Navigation.PopAsync();
             BluetoothService.SendCommand(cmd);
         }

@@ -19,8 +19,6 @@ namespace DeviceManagerAdmin.ViewModel.Nfc.Custom
         ObservableCollection<LoRaModel> items = new ObservableCollection<LoRaModel>();
         private async Task  OnCustomLoRa_OnAppearing()
         {
-            Items.Clear();
-
             Items = DataService.getInstance().CustomLoRaSensors;
         }
         /// <summary>

@@ -109,7 +109,8 @@ namespace DeviceManagerAdmin.ViewModel.Nfc.Datalogger
         }
         /// <summary>
         /// Unsubscribing first stops repeated writes from stacking handlers that would each show an
-        /// alert. Both subscriptions stay active after this call returns.
+        /// alert. Both subscriptions stay until WRITE_OK ends the write, so a failed write keeps
+        /// them for the next tag.
         /// </summary>
         private void SubscribeTo()
         {
@@ -131,6 +132,8 @@ namespace DeviceManagerAdmin.ViewModel.Nfc.Datalogger
             MessagingCenter.Unsubscribe<App, string>(Xamarin.Forms.Application.Current as App, "WRITE_OK");
             MessagingCenter.Subscribe<App, string>(Xamarin.Forms.Application.Current as App, "WRITE_OK", (sender, arg) =>
             {
+                MessagingCenter.Unsubscribe<App, string>(Xamarin.Forms.Application.Current as App, "FAIL_TAG");
+                MessagingCenter.Unsubscribe<App, string>(Xamarin.Forms.Application.Current as App, "WRITE_OK");
                 Device.BeginInvokeOnMainThread(() =>
                 {
                     DialogService.Dispose();

@@ -1,0 +1,39 @@
+using System.IO;
+using System.Linq;
+using DeviceManagerAdmin.Views;
+using DeviceManagerAdmin.Views.Widgets;
+using DeviceManagerAdmin.Views.Widgets.Buttons;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xunit;
+using static DeviceManagerAdmin.Tests.AppHarness;
+using static DeviceManagerAdmin.Tests.DataloggerJobs.TagApp;
+
+namespace DeviceManagerAdmin.Tests.DataloggerJobs
+{
+    public class SavedFilesTests
+    {
+        [Fact]
+        public void SavedFilesListsOpensAndMailsAFile()
+        {
+            Reset();
+            Directory.CreateDirectory(Android.App.Application.ExternalFilesPath);
+            File.WriteAllText(Path.Combine(Android.App.Application.ExternalFilesPath, "B_03_01_2026.txt"), "second");
+            File.WriteAllText(Path.Combine(Android.App.Application.ExternalFilesPath, "A_03_01_2026.csv"), "Day;Time;Value");
+            var home = Start().CurrentPage;
+
+            Tap(All<CustomFrame>(home).Single(f => f.Value == Text("MENU_FILE_SAVE")));
+            WaitFor(() => Current is FileListPage);
+            var rows = All<ListView>(Current).Single().TemplatedItems.Cast<ViewCell>().Select(c => (ButtonLargeIcon)c.View).ToList();
+            Assert.Equal(new[] { "A_03_01_2026.csv", "B_03_01_2026.txt" }, rows.Select(r => r.TextValue));
+
+            Tap(rows[0]);
+            WaitFor(() => Current is ViewFilePage);
+            Assert.Contains("Day;Time;Value", Texts(Current));
+
+            Current.ToolbarItems.Single().Command.Execute(null);
+            WaitFor(() => Email.Composed.Any());
+            Assert.Equal(Path.Combine(Android.App.Application.ExternalFilesPath, "A_03_01_2026.csv"), Email.Composed.Single().Attachments.Single().FullPath);
+        }
+    }
+}
