@@ -36,6 +36,18 @@ namespace Plugin.BluetoothLE
             lock (tags) tags.Clear();
         }
 
+        /// <summary>
+        /// As on a phone started afresh: no tag in range and no scan of an earlier start listening.
+        /// </summary>
+        public static void Reset()
+        {
+            lock (tags)
+            {
+                tags.Clear();
+                Advertised = null;
+            }
+        }
+
         internal static void Broadcast(SimulatedTag tag)
         {
             bool inRange;

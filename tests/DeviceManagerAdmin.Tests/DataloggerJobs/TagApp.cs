@@ -45,7 +45,7 @@ namespace DeviceManagerAdmin.Tests.DataloggerJobs
             foreach (string answer in answers)
                 UserDialogs.Answers.Enqueue(answer);
             Email.Composed.Clear();
-            SimulatedAir.Clear();
+            SimulatedAir.Reset();
         }
 
         /// <summary>
