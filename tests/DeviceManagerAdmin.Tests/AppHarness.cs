@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using DeviceManagerAdmin.Droid;
+using DeviceManagerAdmin.Views.Widgets;
 using Xamarin.Forms;
 using Xunit;
 
@@ -16,11 +17,29 @@ namespace DeviceManagerAdmin.Tests
     /// </summary>
     public static class AppHarness
     {
+        /// <summary>
+        /// Leaves the pages of an earlier start, then starts the app as Android does.
+        /// </summary>
         public static NavigationPage Start()
         {
+            while (Application.Current?.MainPage is NavigationPage old && old.Navigation.NavigationStack.Count > 1)
+                Back();
             new MainActivity().Launch();
             return (NavigationPage)Application.Current.MainPage;
         }
+
+        /// <summary>
+        /// From the app's start, taps the home tile bearing the key's text and waits for its page.
+        /// </summary>
+        public static TPage OpenTile<TPage>(string key) where TPage : Page
+        {
+            var home = Start().CurrentPage;
+            Tap(All<CustomFrame>(home).Single(f => f.Value == Text(key)));
+            WaitFor(() => Current is TPage);
+            return (TPage)Current;
+        }
+
+        public static void Back() => ((NavigationPage)Application.Current.MainPage).SendBackButtonPressed();
 
         public static Page Current => ((NavigationPage)Application.Current.MainPage).CurrentPage;
 

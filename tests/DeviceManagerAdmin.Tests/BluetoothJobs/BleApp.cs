@@ -2,7 +2,6 @@ using System.IO;
 using System.Linq;
 using DeviceManagerAdmin.Utils;
 using DeviceManagerAdmin.Views.Bluetooth;
-using DeviceManagerAdmin.Views.Widgets;
 using DeviceManagerAdmin.Views.Widgets.Buttons;
 using Plugin.BluetoothLE;
 using Xamarin.Essentials;
@@ -22,17 +21,12 @@ namespace DeviceManagerAdmin.Tests.BluetoothJobs
         /// </summary>
         public static BluetoothPage OpenScanList(params SimulatedTag[] tags)
         {
-            while (Application.Current?.MainPage is NavigationPage old && old.Navigation.NavigationStack.Count > 1)
-                Back();
             Preferences.StorePath = Path.Combine(Path.GetTempPath(), "DeviceManagerAdmin.BluetoothJobs", "preferences.json");
             Preferences.Clear();
             SimulatedAir.Reset();
             foreach (var tag in tags)
                 SimulatedAir.Add(tag);
-            var home = Start().CurrentPage;
-            Tap(All<CustomFrame>(home).Single(f => f.Value == Text("MENU_BLE")));
-            WaitFor(() => Current is BluetoothPage);
-            return (BluetoothPage)Current;
+            return OpenTile<BluetoothPage>("MENU_BLE");
         }
 
         /// <summary>
@@ -47,8 +41,6 @@ namespace DeviceManagerAdmin.Tests.BluetoothJobs
             byte[] data = Converter.StringToByteArray(ad.Replace(" ", ""));
             return new[] { (byte)data.Length }.Concat(data).ToArray();
         }
-
-        public static void Back() => ((NavigationPage)Application.Current.MainPage).SendBackButtonPressed();
 
         public static Frame[] Rows(Page page) =>
             All<ListView>(page).First().TemplatedItems.Cast<ViewCell>().Select(c => (Frame)c.View).ToArray();

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using DeviceManagerAdmin.Views;
-using DeviceManagerAdmin.Views.Widgets;
 using DeviceManagerAdmin.Views.Widgets.Buttons;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -20,10 +19,8 @@ namespace DeviceManagerAdmin.Tests.DataloggerJobs
             Directory.CreateDirectory(Android.App.Application.ExternalFilesPath);
             File.WriteAllText(Path.Combine(Android.App.Application.ExternalFilesPath, "B_03_01_2026.txt"), "second");
             File.WriteAllText(Path.Combine(Android.App.Application.ExternalFilesPath, "A_03_01_2026.csv"), "Day;Time;Value");
-            var home = Start().CurrentPage;
 
-            Tap(All<CustomFrame>(home).Single(f => f.Value == Text("MENU_FILE_SAVE")));
-            WaitFor(() => Current is FileListPage);
+            OpenTile<FileListPage>("MENU_FILE_SAVE");
             var rows = All<ListView>(Current).Single().TemplatedItems.Cast<ViewCell>().Select(c => (ButtonLargeIcon)c.View).ToList();
             Assert.Equal(new[] { "A_03_01_2026.csv", "B_03_01_2026.txt" }, rows.Select(r => r.TextValue));
 

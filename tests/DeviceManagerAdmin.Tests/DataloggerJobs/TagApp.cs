@@ -5,7 +5,6 @@ using Acr.UserDialogs;
 using DeviceManagerAdmin.Utils;
 using DeviceManagerAdmin.Views.Bluetooth;
 using DeviceManagerAdmin.Views.Bluetooth.Datalogger;
-using DeviceManagerAdmin.Views.Widgets;
 using DeviceManagerAdmin.Views.Widgets.Buttons;
 using DeviceManagerAdmin.Views.Widgets.Cards;
 using Plugin.BluetoothLE;
@@ -29,13 +28,11 @@ namespace DeviceManagerAdmin.Tests.DataloggerJobs
             new SimulatedTag("DL " + ++next, "AA:BB:CC:DD:06:" + next.ToString("X2"), -60, Converter.StringToByteArray("05166E2ABBFE"));
 
         /// <summary>
-        /// Leaves the pages of an earlier start; clears dialogs, mails and air; gives the app an
-        /// empty files folder. The answers are what the user answers next.
+        /// Clears dialogs, mails and air; gives the app an empty files folder. The answers are what
+        /// the user answers next.
         /// </summary>
         public static void Reset(params string[] answers)
         {
-            while (Application.Current?.MainPage is NavigationPage old && old.Navigation.NavigationStack.Count > 1)
-                old.SendBackButtonPressed();
             Preferences.StorePath = Path.Combine(Path.GetTempPath(), "DeviceManagerAdmin.DataloggerJobs", "preferences.json");
             Android.App.Application.ExternalFilesPath = Path.Combine(Path.GetTempPath(), "DeviceManagerAdmin.DataloggerJobs", "files");
             if (Directory.Exists(Android.App.Application.ExternalFilesPath))
@@ -54,9 +51,7 @@ namespace DeviceManagerAdmin.Tests.DataloggerJobs
         public static AdvertisingPage OpenTag(SimulatedTag tag, params string[] answers)
         {
             Reset(answers);
-            var home = Start().CurrentPage;
-            Tap(All<CustomFrame>(home).Single(f => f.Value == Text("MENU_BLE")));
-            WaitFor(() => Current is BluetoothPage);
+            OpenTile<BluetoothPage>("MENU_BLE");
             SimulatedAir.Add(tag);
             var list = All<ListView>(Current).Single();
             Tap(list.TemplatedItems.Cast<ViewCell>().Single(c => All<Label>(c.View).Any(l => l.Text == tag.Name)).View);

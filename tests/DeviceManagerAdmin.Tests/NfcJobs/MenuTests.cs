@@ -91,7 +91,7 @@ namespace DeviceManagerAdmin.Tests.NfcJobs
             var boxes = All<ListView>(page).Single().TemplatedItems.Cast<ViewCell>().Select(c => All<CheckBox>(c.View).Single()).ToList();
             Assert.Equal(new[] { true, false, false }, boxes.Select(b => b.IsChecked));
             boxes[1].IsChecked = true;
-            ((NavigationPage)Application.Current.MainPage).SendBackButtonPressed();
+            Back();
             Menu(config, "NFC_MENU_ACTION_WRITE");
             Android.Nfc.NfcAdapter.Default.Present(tag);
 

@@ -6,7 +6,6 @@ using DeviceManagerAdmin.Droid.Utils;
 using DeviceManagerAdmin.Utils;
 using DeviceManagerAdmin.Views.Nfc;
 using DeviceManagerAdmin.Views.Nfc.Configuration;
-using DeviceManagerAdmin.Views.Widgets;
 using DeviceManagerAdmin.Views.Widgets.Cards;
 using DeviceManagerAdmin.Views.Widgets.Expander;
 using ElaTagClassLibrary;
@@ -33,15 +32,10 @@ namespace DeviceManagerAdmin.Tests.NfcJobs
 
         public static MainNfcPage Open(NfcAdapter adapter)
         {
-            while (Application.Current?.MainPage is NavigationPage old && old.Navigation.NavigationStack.Count > 1)
-                old.SendBackButtonPressed();
             NfcAdapter.Default = adapter;
             UserDialogs.Shown.Clear();
             UserDialogs.Answers.Clear();
-            var home = Start().CurrentPage;
-            Tap(All<CustomFrame>(home).Single(f => f.Value == Text("MENU_NFC_CONFIG")));
-            WaitFor(() => Current is MainNfcPage);
-            return (MainNfcPage)Current;
+            return OpenTile<MainNfcPage>("MENU_NFC_CONFIG");
         }
 
         /// <summary>
