@@ -8,6 +8,7 @@ using ElaTagClassLibrary.ElaTags.Common.Configuration;
 using ElaTagClassLibrary.ElaTags.Elason.Configuration;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using SyvoMex.Crypto.Utils;
 
 namespace ElaTagClassLibrary
 {
@@ -33,7 +34,7 @@ namespace ElaTagClassLibrary
         {
             try
             {
-                var records = readRecords(toBytes(hex));
+                var records = readRecords(ConversionTools.ToByteArray(hex));
                 string json = Encoding.UTF8.GetString(records[0].Value);
                 TagBase tag = TagBleFactory.getInstance().createInstance(JObject.Parse(json).Value<string>("title"));
                 if (tag == null)
@@ -51,16 +52,6 @@ namespace ElaTagClassLibrary
             {
                 return null;
             }
-        }
-
-        internal static byte[] toBytes(string hex)
-        {
-            byte[] bytes = new byte[hex.Length / 2];
-            for (int i = 0; i < bytes.Length; i++)
-            {
-                bytes[i] = Convert.ToByte(hex.Substring(i * 2, 2), 16);
-            }
-            return bytes;
         }
 
         /// <summary>

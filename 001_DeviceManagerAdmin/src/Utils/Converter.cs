@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using SyvoMex.Crypto.Utils;
 
 namespace DeviceManagerAdmin.Utils
 {
@@ -19,7 +20,7 @@ namespace DeviceManagerAdmin.Utils
         /// </summary>
         public static string ToHex(string text)
         {
-            return BitConverter.ToString(Encoding.UTF8.GetBytes(text ?? string.Empty)).Replace("-", "");
+            return ConversionTools.ByteArrayToString(Encoding.UTF8.GetBytes(text ?? string.Empty));
         }
 
         /// <summary>
@@ -35,12 +36,7 @@ namespace DeviceManagerAdmin.Utils
 
         public static byte[] StringToByteArray(string hex)
         {
-            byte[] bytes = new byte[hex.Length / 2];
-            for (int i = 0; i < bytes.Length; i++)
-            {
-                bytes[i] = Convert.ToByte(hex.Substring(i * 2, 2), 16);
-            }
-            return bytes;
+            return ConversionTools.ToByteArray(hex);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using SyvoMex.Crypto.Utils;
 
 namespace ElaTagClassLibrary.ElaTags.CustomFrames.Wrapper
 {
@@ -14,7 +15,7 @@ namespace ElaTagClassLibrary.ElaTags.CustomFrames.Wrapper
     {
         public static Framecustom unwrap(string value)
         {
-            byte[] bytes = TagNfcReader.toBytes(value.Replace(" ", ""));
+            byte[] bytes = ConversionTools.ToByteArray(value.Replace(" ", ""));
             var frame = new Framecustom { presence = bytes[0], advType = bytes[1], flags = bytes[2] };
             var blocks = frame.advertising;
             for (int i = 3; i < bytes.Length;)
