@@ -17,17 +17,28 @@ namespace Xamarin.Essentials
         public static string StorePath { get; set; } =
             Path.Combine(Path.GetTempPath(), "DeviceManagerAdmin", "preferences.json");
 
+        // The values of the file last read, kept until StorePath changes: reads need no file access.
+        private static string loadedPath;
+        private static Dictionary<string, string> loaded;
+
         private static Dictionary<string, string> Load()
         {
-            if (!File.Exists(StorePath))
-                return new Dictionary<string, string>();
-            return JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(StorePath));
+            if (loadedPath != StorePath)
+            {
+                loaded = File.Exists(StorePath)
+                    ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(StorePath))
+                    : new Dictionary<string, string>();
+                loadedPath = StorePath;
+            }
+            return loaded;
         }
 
         private static void Save(Dictionary<string, string> values)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(StorePath));
             File.WriteAllText(StorePath, JsonSerializer.Serialize(values));
+            loaded = values;
+            loadedPath = StorePath;
         }
 
         public static bool ContainsKey(string key)
