@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using DeviceManagerAdmin.MarkupExtension;
 using DeviceManagerAdmin.Models.Ui.Bluetooth;
 using DeviceManagerAdmin.Service.Preference;
 using Plugin.BluetoothLE;
@@ -24,7 +25,8 @@ namespace DeviceManagerAdmin.FactoriesBle
     ///   0x2A74  ANALOG_IN  uint16 input in mV                      ANALOG_IN "1200 mV"
     ///   0x2A75  PROXIR     uint16 distance in mm                   PROXIR "150 mm"
     /// Manufacturer data (eTagService.MANUFACTURER_DATA): company id 0xFFFF, then the tag's ID
-    /// bytes (at least one): ID, ListData ID as upper-case hex.
+    /// bytes (at least one): ID, ListData ID as upper-case hex. A tag with a custom frame chosen
+    /// ("_" + MAC) has its values there instead, as decodeCustom reads them.
     ///
     /// The first service data entry with a known UUID and enough bytes is read, else the
     /// manufacturer data; a result with neither is no tag of this family (null). Each value is
@@ -93,20 +95,21 @@ namespace DeviceManagerAdmin.FactoriesBle
         public BluetoothTag ParseResult(IScanResult scanResult)
         {
             BluetoothTag tag = new BluetoothTag();
-            if (!decodeService(scanResult.AdvertisementData, tag) && !decodeManufacturer(scanResult.AdvertisementData, tag))
+            // The address is the last 12 hex digits of the device UUID.
+            string hex = scanResult.Device.Uuid.ToString("N").Substring(20).ToUpper();
+            tag.TagMac = string.Join(":", Enumerable.Range(0, 6).Select(i => hex.Substring(i * 2, 2)));
+            string custom = PreferenceService.GetPreference("_" + tag.TagMac, string.Empty);
+            if (!decodeService(scanResult.AdvertisementData, tag) && !decodeManufacturer(scanResult.AdvertisementData, tag, custom))
             {
                 return null;
             }
-            // The address is the last 12 hex digits of the device UUID.
-            string hex = scanResult.Device.Uuid.ToString("N").Substring(20).ToUpper();
             tag.Device = scanResult;
             tag.TagName = scanResult.Device.Name ?? string.Empty;
-            tag.TagMac = string.Join(":", Enumerable.Range(0, 6).Select(i => hex.Substring(i * 2, 2)));
             // The RSSI's size in dBm ("72" for -72 dBm); the chart negates it back.
             tag.TagRssi = (-scanResult.Rssi).ToString();
             tag.IconTag = icons[tag.TagType];
             tag.Favorite = PreferenceService.GetPreference(tag.TagMac, string.Empty) != string.Empty;
-            tag.Custom = PreferenceService.GetPreference("_" + tag.TagMac, string.Empty) != string.Empty;
+            tag.Custom = custom != string.Empty;
             tag.FontFav = platformFont(tag.Favorite ? "FontAwesomeSolid" : "FontAwesomeRegular");
             tag.isUpdate = !listedMacs.Add(tag.TagMac);
             return tag;
@@ -166,18 +169,54 @@ namespace DeviceManagerAdmin.FactoriesBle
             return false;
         }
 
-        private bool decodeManufacturer(AdvertisementData data, BluetoothTag tag)
+        /// <summary>
+        /// With a custom frame chosen for the tag ("frame/note"), the bytes after the company id
+        /// are read as the bundled frame's type says; else, or when they are too few, as the ID.
+        /// </summary>
+        private bool decodeManufacturer(AdvertisementData data, BluetoothTag tag, string custom)
         {
             byte[] entry = data.ManufacturerData;
             if (entry == null || entry.Length < 3 || entry[0] != 0xFF || entry[1] != 0xFF)
             {
                 return false;
             }
-            tag.TagType = eTagType.ID;
             tag.TagService = eTagService.MANUFACTURER_DATA;
             tag.RawData = entry;
+            if (custom != string.Empty && decodeCustom(RessourceExtension.GetGeotabRessource(custom).type, entry, tag))
+            {
+                return true;
+            }
+            tag.TagType = eTagType.ID;
             tag.ListData[eTagType.ID] = BitConverter.ToString(entry, 2).Replace("-", string.Empty);
             return true;
+        }
+
+        /// <summary>
+        /// Custom frame types: T int16 temperature; RHT int16 temperature then uint8 humidity;
+        /// MOV_CPT uint16 movement counter then uint8 state.
+        /// </summary>
+        private static bool decodeCustom(string type, byte[] entry, BluetoothTag tag)
+        {
+            if (type == "T" && entry.Length >= 4)
+            {
+                tag.TagType = eTagType.T;
+                tag.ListData[eTagType.T] = temperature(entry, 2);
+                return true;
+            }
+            if (type == "RHT" && entry.Length >= 5)
+            {
+                tag.TagType = eTagType.RHT;
+                tag.ListData[eTagType.T] = temperature(entry, 2);
+                tag.ListData[eTagType.RHT] = entry[4] + "%";
+                return true;
+            }
+            if (type == "MOV_CPT" && entry.Length >= 5)
+            {
+                tag.TagType = eTagType.MOV;
+                counterState(entry, tag, eTagType.MOV_CPT, eTagType.MOV_ST);
+                return true;
+            }
+            return false;
         }
 
         private static int uint16(byte[] entry, int index)

@@ -254,6 +254,8 @@ namespace SyvoMex.Log
             }
             catch
             {
+                // The mutex is held when the write fails, so later add calls must not wait on it.
+                m_Mutex.ReleaseMutex();
                 return false;
             }
         }
@@ -295,6 +297,8 @@ namespace SyvoMex.Log
             }
             catch
             {
+                // The mutex is held when the write fails, so later add calls must not wait on it.
+                m_Mutex.ReleaseMutex();
                 return false;
             }
         }

@@ -112,14 +112,15 @@ namespace DeviceManagerAdmin.Tests.BluetoothJobs
         }
 
         [Fact]
-        public void CustomFrame_SavedUnderMac_MarksCustom_ThenRemoved()
+        public void CustomFrame_SavedUnderMac_DecodesTheTag_ThenRemoved()
         {
-            var tag = Tag("F T", "AA:BB:CC:00:00:34", "16 6E2A 0000");
-            Tap(All<ButtonLargeIcon>(OpenTag(tag)).Single(b => b.TextValue == Text("OPT_ADD_CUSTOM")));
+            var tag = Tag("F ID", "AA:BB:CC:00:00:34", "FF FFFF 3408");
+            var page = OpenTag(tag);
+            Tap(All<ButtonLargeIcon>(page).Single(b => b.TextValue == Text("OPT_ADD_CUSTOM")));
             WaitFor(() => Current is CustomFrameOptionsPage);
             var options = Current;
 
-            Assert.Subset(Texts(options).ToHashSet(), new[] { "F T", "AA:BB:CC:00:00:34", "T", "\uF2C7" }.ToHashSet());
+            Assert.Subset(Texts(options).ToHashSet(), new[] { "F ID", "AA:BB:CC:00:00:34", "\uF02B" }.ToHashSet());
             var picker = All<Picker>(options).Single();
             Assert.Equal(new[] { "humidity", "movement", "temperature" }, picker.ItemsSource.Cast<string>().OrderBy(n => n));
             Tap(All<ButtonLargeIcon>(options).Single());
@@ -129,6 +130,8 @@ namespace DeviceManagerAdmin.Tests.BluetoothJobs
             Tap(All<ButtonLargeIcon>(options).Single());
             WaitFor(() => Current is AdvertisingPage);
             Assert.Equal("temperature/fridge", Preferences.Get("_AA:BB:CC:00:00:34", ""));
+            tag.Broadcast();
+            Assert.Equal(new[] { "Rssi=60", Text("CF_TEMP") + "=21°" }, Cards(page));
 
             Back();
             var list = (BluetoothPage)Current;
@@ -138,10 +141,12 @@ namespace DeviceManagerAdmin.Tests.BluetoothJobs
             WaitFor(() => Current is AdvertisingPage);
             var option = All<ButtonLargeIcon>(Current).Single(b => b.TextValue == Text("OPT_REM_CUSTOM"));
             Tap(option);
+            tag.Broadcast();
 
             Assert.False(Preferences.ContainsKey("_AA:BB:CC:00:00:34"));
             Assert.False(((BluetoothViewModel)list.BindingContext).ItemsBle.Single().Custom);
             Assert.Equal(Text("OPT_ADD_CUSTOM"), option.TextValue);
+            Assert.Equal(new[] { "Rssi=60" }, Cards(Current));
         }
     }
 }

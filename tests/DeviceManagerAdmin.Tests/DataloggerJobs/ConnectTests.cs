@@ -11,7 +11,7 @@ namespace DeviceManagerAdmin.Tests.DataloggerJobs
     public class ConnectTests
     {
         [Fact]
-        public void ConnectPageShowsTheDiagnosticsThenTheDisconnection()
+        public void ConnectPageShowsTheDiagnosticsOfEachConnectionThenTheDisconnection()
         {
             var tag = NewTag();
             tag.Answer("FW_VERS", "VERS=2.1.0,EN12830;");
@@ -26,6 +26,15 @@ namespace DeviceManagerAdmin.Tests.DataloggerJobs
 
             Assert.Subset(Texts(Current).ToHashSet(), new[] { "2.1.0", "EN12830", "HW-3", "True", "False", "FMT-T", "FMT-RHT" }.ToHashSet());
             Assert.Equal(new[] { "FW_VERS", "HW_VERS", "DIAG_HW", "DIAG_FORMATS", "GET_BATT_VOLTAGE" }, tag.Received);
+
+            Back();
+            tag.Answer("FW_VERS");
+            Press("BTN_CONNECT");
+            WaitFor(() => Current is ConnectPage && tag.Received.Count == 6);
+            Assert.DoesNotContain("2.1.0", Texts(Current));
+            Assert.DoesNotContain("3012 mV", Texts(Current));
+            lock (UserDialogs.Shown)
+                UserDialogs.Shown.Clear();
             tag.Disconnect();
             WaitFor(() => Shown(DialogKind.Alert, "STATE_TAG_DISCONNECTED"));
         }

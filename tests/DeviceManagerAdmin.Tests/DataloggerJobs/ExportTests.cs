@@ -59,7 +59,7 @@ namespace DeviceManagerAdmin.Tests.DataloggerJobs
         }
 
         [Fact]
-        public void En12830LoggerAlsoOffersItsReport()
+        public void En12830LoggerAlsoOffersItsReport_OnceAfterReadingAgain()
         {
             var tag = NewTag();
             tag.Answer("FW_VERS", "VERS=3.0.0,EN12830;");
@@ -68,6 +68,15 @@ namespace DeviceManagerAdmin.Tests.DataloggerJobs
             var page = OpenLogger(tag, "1234");
             WaitFor(() => Rows(page).Length == 1);
 
+            Export("EN12830", "local");
+
+            WaitFor(() => Shown(DialogKind.Alert, "DIALOG_WRITE_OK"));
+            Assert.Equal("EN12830 REPORT\n01/02/2026 10:00:00 4.5 LOG_END\n", File.ReadAllText(Exported(tag, ".en12830")));
+
+            lock (UserDialogs.Shown)
+                UserDialogs.Shown.Clear();
+            Action("DATALOGGER_ACTION_READ");
+            WaitFor(() => tag.Received.Count(c => c.StartsWith("READ_DATA")) == 2 && Rows(page).Length == 1);
             Export("EN12830", "local");
 
             WaitFor(() => Shown(DialogKind.Alert, "DIALOG_WRITE_OK"));

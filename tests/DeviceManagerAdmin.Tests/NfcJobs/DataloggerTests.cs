@@ -57,6 +57,24 @@ namespace DeviceManagerAdmin.Tests.NfcJobs
         }
 
         [Fact]
+        public void FailedWriteLeftBehindForTheNfcPageLeavesTheNextTagToBeRead()
+        {
+            Open();
+            var tag = TagOf("{\"title\":\"TagBleBase200\",\"version\":\"2.1.0\",\"name\":\"DL 200\"," + BLE_PWD + ",\"datalogger\":{" + CALIB + "," + LOGGER + "}}");
+            Menu(Read(tag), "NFC_MENU_ACTION_DATALOGGER");
+            WaitFor(() => Current is DataloggerNfcPage);
+            Tap(All<ButtonLargeIcon>(Current).Last());
+            NfcAdapter.Default.Present(new Tag { Removed = true });
+            Back();
+            Back();
+            string pages = tag.ReadUserHex();
+
+            Read(tag);
+
+            Assert.Equal(pages, tag.ReadUserHex());
+        }
+
+        [Fact]
         public void SecurityWritesTheBlePassword()
         {
             Open();

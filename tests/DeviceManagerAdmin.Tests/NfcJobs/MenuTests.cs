@@ -63,19 +63,17 @@ namespace DeviceManagerAdmin.Tests.NfcJobs
             Assert.Empty(Alerts("DIALOG_NO_CUSTOM"));
         }
 
-        [Theory]
-        [InlineData("{\"title\":\"TagElasonBase\",\"version\":\"4.0.0\",\"name\":\"PUCK\"}", true)]
-        [InlineData("{\"title\":\"TagBle\",\"version\":\"4.0.0\",\"name\":\"BLUE\"}", false)]
-        public void TagWithoutCustomFramesGivesItsAlert(string json, bool eson)
+        [Fact]
+        public void ElasonTagWithoutCustomFramesGivesItsAlert()
         {
             Open();
-            Menu(Read(TagOf(json, eson)), "NFC_MENU_ACTION_CF");
+            Menu(Read(TagOf("{\"title\":\"TagElasonBase\",\"version\":\"4.0.0\",\"name\":\"PUCK\"}", eson: true)), "NFC_MENU_ACTION_CF");
 
             Assert.Single(Alerts("DIALOG_NO_CUSTOM"));
         }
 
         [Fact]
-        public void LoraSensorsCheckedAreWritten()
+        public void LoraSensorsCheckedAreShownAndWritten()
         {
             Open();
             var tag = TagOf("{\"title\":\"TagLora\",\"version\":\"1.0.0\",\"name\":\"LORA 1\",\"properties\":{\"Sensors\":{\"type\":\"array\",\"value\":\"T\",\"items\":[\"T\",\"RH\",\"MAG\"]}}}");
@@ -92,6 +90,7 @@ namespace DeviceManagerAdmin.Tests.NfcJobs
             Assert.Equal(new[] { true, false, false }, boxes.Select(b => b.IsChecked));
             boxes[1].IsChecked = true;
             Back();
+            Assert.Equal("T,RH", sensors.Text);
             Menu(config, "NFC_MENU_ACTION_WRITE");
             Android.Nfc.NfcAdapter.Default.Present(tag);
 

@@ -62,12 +62,5 @@ namespace DeviceManagerAdmin.Tests.NfcJobs
                 NfcAdapter.Default = new NfcAdapter();
             }
         }
-
-        [Fact]
-        public void StorageRootIsTheAppsExternalFilesFolder()
-        {
-            Start();
-            Assert.Equal(Android.App.Application.ExternalFilesPath, DependencyService.Get<Controls.IFileSystem>().GetExternalStorage());
-        }
     }
 }

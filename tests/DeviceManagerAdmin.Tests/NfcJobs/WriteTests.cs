@@ -55,6 +55,20 @@ namespace DeviceManagerAdmin.Tests.NfcJobs
         }
 
         [Fact]
+        public void WriteLeftBehindForTheNfcPageLeavesTheNextTagToBeRead()
+        {
+            Open();
+            Menu(Read(TagOf(BLE)), "NFC_MENU_ACTION_WRITE");
+            Back();
+            var other = TagOf(BLE.Replace("P T 000001", "OTHER"));
+            string pages = other.ReadUserHex();
+
+            Read(other);
+
+            Assert.Equal(pages, other.ReadUserHex());
+        }
+
+        [Fact]
         public void RetryAfterWriteFailedMidwayWritesTheHeaderOnce()
         {
             Open();

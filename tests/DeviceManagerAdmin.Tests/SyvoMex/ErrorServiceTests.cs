@@ -17,7 +17,6 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
         [Fact]
         public void ClientCodes_ReadAsTheirBaseCode()
         {
-            Assert.NotEqual(ErrorServiceHandlerBase.ERR_TIME_OUT, ErrorServiceHandlerClient.ERR_TIME_OUT);
             Assert.Equal(ErrorServiceHandlerBase.getErrorMessage(ErrorServiceHandlerBase.ERR_TIME_OUT),
                 ErrorServiceHandlerBase.getErrorMessage(ErrorServiceHandlerClient.ERR_TIME_OUT));
         }

@@ -56,6 +56,18 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
         }
 
         [Fact]
+        public void FailedFlush_OfEitherOverload_LetsAnotherThreadAddAfter()
+        {
+            var logger = new Logger(Directory.CreateTempSubdirectory().FullName);
+            logger.add(new LogItem("one", EnuLogLevel.Info));
+
+            Assert.False(logger.flush());
+            Assert.False(logger.flush(EnuLogLevel.Info));
+
+            Assert.True(System.Threading.Tasks.Task.Run(() => logger.add(new LogItem("two", EnuLogLevel.Info))).Wait(2000));
+        }
+
+        [Fact]
         public void AutoFlush_WritesEachItemToTheFile_AndNeedsAPath()
         {
             string file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "auto.log");

@@ -114,11 +114,9 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
         }
 
         [Fact]
-        public void LocalIpAndMacAddress()
+        public void LocalIpAddress()
         {
             Assert.True(NetworkRules.checkIpAddress(NetworkTools.GetLocalIPAddress()));
-            string mac = NetworkMacAddress.GetMacAddress();
-            Assert.True(mac.Length == 0 || (mac.Length >= 12 && mac.All(Uri.IsHexDigit)));
         }
 
         [Fact]

@@ -223,13 +223,29 @@ namespace DeviceManagerAdmin.ViewModel.Nfc
         }
 
         /// <summary>
+        /// Left for the NFC page, the configuration gives up a write still pending, of its own or
+        /// of a page it opened, so the next tag presented is read.
+        /// </summary>
+        private Task OnConfig_OnDisappearing()
+        {
+            if (Application.Current.MainPage.Navigation.NavigationStack.LastOrDefault()?.BindingContext is MainNfcViewModel)
+            {
+                endWrite();
+                MessagingCenter.Unsubscribe<App, string>(Application.Current, MessengerKeys.WRITE_OK);
+                MessagingCenter.Unsubscribe<App, string>(Application.Current, MessengerKeys.FAIL_TAG);
+                MessagingCenter.Send(this, MessengerKeys.CANCEL_WRITE, string.Empty);
+            }
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
         /// The custom button of a LoRa tag's Sensors row opens the sensors to check.
         /// </summary>
         private async Task OnCustomClicked(string configName)
         {
             if (Tag is TagLora)
             {
-                await NavigationService.NavigateToAsync<LoraSensorViewModel>();
+                await NavigationService.NavigateToAsync<LoraSensorViewModel>(ItemsConfigLora.First(r => r.ConfigName == configName));
             }
         }
 
@@ -247,6 +263,7 @@ namespace DeviceManagerAdmin.ViewModel.Nfc
         private static string lang(string key) => TranslateExtension.GetLangRessource(key);
 
         public ICommand Action_Clicked => new AsyncCommand<string>(OnAction_Clicked);
+        public ICommand Config_OnDisappearing => new AsyncCommand(OnConfig_OnDisappearing);
         public ICommand CustomClicked => new AsyncCommand<string>(OnCustomClicked);
         public ICommand Help_Clicked => new AsyncCommand(() => NavigationService.NavigateToAsync<ParamsHelpViewModel>());
         public ICommand ScaniOS_Clicked => new AsyncCommand(OnScaniOS_Clicked);

@@ -35,6 +35,8 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth.Connect
             MessagingCenter.Subscribe<App, string>(Application.Current, MessengerKeys.GET_DATA, OnGetData);
 
             TagName = DataService.getInstance().BluetoothTag.TagName;
+            // Each connection starts from empty options, so no value of an earlier one shows.
+            DataService.getInstance().BluetoothTag.ConnectedOptions = new ConnectedOptions();
             Options = DataService.getInstance().BluetoothTag.ConnectedOptions;
             diagnostic = 0;
             BluetoothService.SendCommand(DIAGNOSTICS[diagnostic]);

@@ -77,9 +77,10 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth.Datalogger
                 else if (param.Equals(TranslateExtension.GetLangRessource("DATALOGGER_ACTION_READ")))
                 {
                     StartDownload();
-                    // The table is emptied before the read command is sent, so rows from an
-                    // earlier read are never mixed with new ones.
+                    // The table and the report are emptied before the read command is sent, so
+                    // rows from an earlier read are never mixed with new ones.
                     TableItems.Clear();
+                    DataService.getInstance().BluetoothTag.DataloggerEn12830.RawReport = string.Empty;
                     // isEN12830 is set only in sendDataloggerRead, so it follows the tag seen on
                     // the first appearance.
                     if (isEN12830)

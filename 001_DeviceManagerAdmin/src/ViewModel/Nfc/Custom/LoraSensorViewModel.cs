@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using DeviceManagerAdmin.Factories.Lora;
+using DeviceManagerAdmin.Models.Ui;
 using DeviceManagerAdmin.Models.Ui.Nfc;
 using DeviceManagerAdmin.Service;
 using DeviceManagerAdmin.ViewModel.Base;
@@ -17,6 +18,17 @@ namespace DeviceManagerAdmin.ViewModel.Nfc.Custom
    public  class LoraSensorViewModel : ViewModelBase
     {
         ObservableCollection<LoRaModel> items = new ObservableCollection<LoRaModel>();
+        private NfcTagUi row;
+
+        /// <summary>
+        /// The navigation parameter is the configuration page's Sensors row.
+        /// </summary>
+        public override Task InitializeAsync(object navigationData)
+        {
+            row = (NfcTagUi)navigationData;
+            return base.InitializeAsync(navigationData);
+        }
+
         private async Task  OnCustomLoRa_OnAppearing()
         {
             Items = DataService.getInstance().CustomLoRaSensors;
@@ -42,7 +54,8 @@ namespace DeviceManagerAdmin.ViewModel.Nfc.Custom
             var items = (DataService.getInstance().RawTag as TagLora).properties.Sensors.items;
             (DataService.getInstance().RawTag as TagLora).properties.Sensors =
             FactoryLoRa.getInstance().computeLoraValue(items, array);
-
+            // The row shows the new value on return.
+            row.Custom_Value = array;
 
         }
         public ICommand CustomLoRa_OnAppearing { get { return new AsyncCommand(OnCustomLoRa_OnAppearing); } }

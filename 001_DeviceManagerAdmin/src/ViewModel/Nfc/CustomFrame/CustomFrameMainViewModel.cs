@@ -60,22 +60,25 @@ namespace DeviceManagerAdmin.ViewModel.Nfc.CustomFrame
 
         public CustomFrameMainViewModel()
         {
-            // Only an Elason tag holds custom frames: any other tag gets the alert too.
-            if (DataService.getInstance().RawTag is TagElasonBase tagElason && tagElason.custom_frame != null)
+            // For tags other than Elason, ItemsCf stays null and nothing is computed.
+            if (DataService.getInstance().RawTag is TagElasonBase tagElason)
             {
-                ItemsCf = FactoryCustomFrame.getInstance().toList(FramecustomWrapper.unwrap(tagElason.custom_frame.value.ToString()));
-                // Both progress setters iterate ItemsCf, so they must run after it is
-                // assigned.
-                setProgressAdv();
-                setProgressSr();
+                if (tagElason.custom_frame != null)
+                {
+                    ItemsCf = FactoryCustomFrame.getInstance().toList(FramecustomWrapper.unwrap(tagElason.custom_frame.value.ToString()));
+                    // Both progress setters iterate ItemsCf, so they must run after it is
+                    // assigned.
+                    setProgressAdv();
+                    setProgressSr();
 
-            }
-            else
-            {
-                // Not awaited, because a constructor cannot await.
-                DialogService.ShowAlertAsync(TranslateExtension.GetLangRessource("DIALOG_NO_CUSTOM"),
-                    TranslateExtension.GetLangRessource("DIALOG_WARNING_TITLE"), TranslateExtension.GetLangRessource("DIALOG_LABEL_OK"));
+                }
+                else
+                {
+                    // Not awaited, because a constructor cannot await.
+                    DialogService.ShowAlertAsync(TranslateExtension.GetLangRessource("DIALOG_NO_CUSTOM"),
+                        TranslateExtension.GetLangRessource("DIALOG_WARNING_TITLE"), TranslateExtension.GetLangRessource("DIALOG_LABEL_OK"));
 
+                }
             }
 
         }
