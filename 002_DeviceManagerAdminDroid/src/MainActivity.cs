@@ -34,7 +34,9 @@ namespace DeviceManagerAdmin.Droid
 
             // Tags that come by intent go to the fragment as NEW_INTENT.
             if (intent.GetParcelableExtra(NfcAdapter.ExtraTag) is Tag tag)
+            {
                 MessagingCenter.Send((App)Xamarin.Forms.Application.Current, "NEW_INTENT", tag);
+            }
         }
     }
 }

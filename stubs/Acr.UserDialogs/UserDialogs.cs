@@ -69,7 +69,9 @@ namespace Acr.UserDialogs
             var dialog = Show(DialogKind.ActionSheet, title, null, false, buttons.Concat(new[] { cancel }).ToArray());
             var answer = NextAnswer();
             if (answer != null && !dialog.Buttons.Contains(answer))
+            {
                 throw new InvalidOperationException($"'{answer}' is not a button of the action sheet '{title}'.");
+            }
             dialog.Answer = answer ?? cancel;
             return Task.FromResult(dialog.Answer);
         }
@@ -83,7 +85,9 @@ namespace Acr.UserDialogs
         {
             lock (Shown)
                 foreach (var dialog in Shown.Where(d => d.Kind == DialogKind.Loading))
+                {
                     dialog.IsOpen = false;
+                }
         }
 
         private ShownDialog Show(DialogKind kind, string title, string message, bool open, params string[] buttons)

@@ -116,9 +116,13 @@ namespace Plugin.BluetoothLE
                 byte[] field = new byte[packet[i] - 1];
                 Array.Copy(packet, i + 2, field, 0, field.Length);
                 if (packet[i + 1] == 0xFF)
+                {
                     data.ManufacturerData = field;
+                }
                 else if (packet[i + 1] == 0x16)
+                {
                     data.ServiceData.Add(field);
+                }
             }
             return data;
         }

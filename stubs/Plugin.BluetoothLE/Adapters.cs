@@ -35,12 +35,16 @@ namespace Plugin.BluetoothLE
         public IObservable<IScanResult> Scan()
         {
             if (Status != AdapterStatus.PoweredOn)
+            {
                 return Observable.Throw<IScanResult>(new BleException("Bluetooth is " + Status));
+            }
             return Observable.Create<IScanResult>(observer =>
             {
                 Action<SimulatedTag> heard = tag => observer.OnNext(new ScanResult(tag));
                 foreach (var tag in SimulatedAir.Listen(heard))
+                {
                     heard(tag);
+                }
                 return () => SimulatedAir.Advertised -= heard;
             });
         }

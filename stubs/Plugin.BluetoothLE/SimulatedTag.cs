@@ -53,7 +53,9 @@ namespace Plugin.BluetoothLE
             bool inRange;
             lock (tags) inRange = tags.Contains(tag);
             if (inRange)
+            {
                 Advertised?.Invoke(tag);
+            }
         }
 
         /// <summary>
@@ -137,7 +139,9 @@ namespace Plugin.BluetoothLE
         public void Disconnect()
         {
             if (Status != ConnectionStatus.Connected)
+            {
                 return;
+            }
             Status = ConnectionStatus.Disconnected;
             rx.IsNotifying = false;
             disconnected.OnNext(this);
@@ -193,7 +197,9 @@ namespace Plugin.BluetoothLE
                 Received.Add(command);
                 string key = answers.Keys.Where(command.StartsWith).OrderByDescending(k => k.Length).FirstOrDefault();
                 if (key == null)
+                {
                     return;
+                }
                 lines = answers[key];
             }
             Task.Run(async () =>
@@ -239,7 +245,9 @@ namespace Plugin.BluetoothLE
             return Observable.Defer(() =>
             {
                 if (tag.Status != ConnectionStatus.Connected)
+                {
                     return Observable.Throw<CharacteristicGattResult>(new BleException("not connected"));
+                }
                 tag.Written(value);
                 return Observable.Return(new CharacteristicGattResult(this, value));
             });
@@ -248,7 +256,9 @@ namespace Plugin.BluetoothLE
         internal void Notify(byte[] data)
         {
             if (IsNotifying && tag.Status == ConnectionStatus.Connected)
+            {
                 notifications.OnNext(new CharacteristicGattResult(this, data));
+            }
         }
     }
 }

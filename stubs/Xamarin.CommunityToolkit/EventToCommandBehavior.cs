@@ -54,7 +54,9 @@ namespace Xamarin.CommunityToolkit.Behaviors
         {
             Unhook();
             if (element == null || string.IsNullOrEmpty(EventName))
+            {
                 return;
+            }
             hookedEvent = element.GetType().GetRuntimeEvent(EventName)
                 ?? throw new ArgumentException($"{element.GetType().Name} has no event '{EventName}'.");
             handler = typeof(EventToCommandBehavior).GetTypeInfo().GetDeclaredMethod(nameof(OnEvent)).CreateDelegate(hookedEvent.EventHandlerType, this);
@@ -64,7 +66,9 @@ namespace Xamarin.CommunityToolkit.Behaviors
         private void Unhook()
         {
             if (hookedEvent != null)
+            {
                 hookedEvent.RemoveEventHandler(element, handler);
+            }
             hookedEvent = null;
             handler = null;
         }
@@ -73,7 +77,9 @@ namespace Xamarin.CommunityToolkit.Behaviors
         {
             var command = Command;
             if (command != null && command.CanExecute(null))
+            {
                 command.Execute(null);
+            }
         }
     }
 }

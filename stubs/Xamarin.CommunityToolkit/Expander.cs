@@ -54,17 +54,23 @@ namespace Xamarin.CommunityToolkit.UI.Views
                 old.GestureRecognizers.Remove(headerTap);
             }
             if (view == null)
+            {
                 return;
+            }
             Children.Insert(index, view);
             if (view == Header)
+            {
                 view.GestureRecognizers.Add(headerTap);
+            }
             ShowContent();
         }
 
         private void ShowContent()
         {
             if (Content != null)
+            {
                 Content.IsVisible = IsExpanded;
+            }
         }
     }
 }

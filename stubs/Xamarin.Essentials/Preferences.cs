@@ -52,7 +52,9 @@ namespace Xamarin.Essentials
             {
                 var values = Load();
                 if (values.Remove(key))
+                {
                     Save(values);
+                }
             }
         }
 

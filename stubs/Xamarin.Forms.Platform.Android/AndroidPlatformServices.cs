@@ -36,7 +36,9 @@ namespace Xamarin.Forms.Platform.Android
             {
                 mainQueue.Enqueue(action);
                 if (running)
+                {
                     return;
+                }
                 running = true;
             }
             while (true)
@@ -70,9 +72,13 @@ namespace Xamarin.Forms.Platform.Android
             timer = new Timer(_ => BeginInvokeOnMainThread(() =>
             {
                 if (callback())
+                {
                     timer.Change(interval, Timeout.InfiniteTimeSpan);
+                }
                 else
+                {
                     timer.Dispose();
+                }
             }), null, interval, Timeout.InfiniteTimeSpan);
         }
 

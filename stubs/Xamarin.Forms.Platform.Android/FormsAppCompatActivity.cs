@@ -46,7 +46,9 @@ namespace Xamarin.Forms.Platform.Android
         public override void OnBackPressed()
         {
             if (application?.MainPage?.SendBackButtonPressed() != true)
+            {
                 base.OnBackPressed();
+            }
         }
     }
 }

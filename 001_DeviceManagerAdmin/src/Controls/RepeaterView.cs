@@ -42,9 +42,13 @@ namespace DeviceManagerAdmin.Controls
         private void OnItemsSourceChanged(object oldValue, object newValue)
         {
             if (oldValue is INotifyCollectionChanged oldItems)
+            {
                 oldItems.CollectionChanged -= OnCollectionChanged;
+            }
             if (newValue is INotifyCollectionChanged newItems)
+            {
                 newItems.CollectionChanged += OnCollectionChanged;
+            }
             Populate();
         }
 
@@ -57,12 +61,16 @@ namespace DeviceManagerAdmin.Controls
         {
             Children.Clear();
             if (ItemsSource == null)
+            {
                 return;
+            }
             foreach (T item in ItemsSource)
             {
                 DataTemplate template = ItemTemplateSelector?.SelectTemplate(item, this) ?? ItemTemplate;
                 if (template == null)
+                {
                     continue;
+                }
                 object content = template.CreateContent();
                 View view = content is ViewCell cell ? cell.View : (View)content;
                 view.BindingContext = item;

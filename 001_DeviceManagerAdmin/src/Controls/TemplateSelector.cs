@@ -19,13 +19,21 @@ namespace DeviceManagerAdmin.Controls
         {
             var row = (NfcTagUi)item;
             if (row.Picker_Items != null)
+            {
                 return Picker;
+            }
             if (row.Custom_Value != null)
+            {
                 return Custom;
+            }
             if (row.Edit_Value != null)
+            {
                 return EntryText;
+            }
             if (row.Text_Value != null)
+            {
                 return Text;
+            }
             return Switch;
         }
     }

@@ -24,7 +24,9 @@ namespace DeviceManagerAdmin.Controls
         {
             var searchBar = (SearchBar)sender;
             if (searchBar.SearchCommand?.CanExecute(e.NewTextValue) == true)
+            {
                 searchBar.SearchCommand.Execute(e.NewTextValue);
+            }
         }
     }
 }

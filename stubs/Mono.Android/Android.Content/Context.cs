@@ -13,7 +13,9 @@ namespace Android.Content
         {
             string root = Android.App.Application.ExternalFilesPath;
             if (root == null)
+            {
                 return null;
+            }
 
             string path = string.IsNullOrEmpty(type) ? root : Path.Combine(root, type);
             Directory.CreateDirectory(path);

@@ -25,7 +25,9 @@ namespace Android.Nfc.Tech
         public void Connect()
         {
             if (tag.Removed)
+            {
                 throw new TagLostException();
+            }
             IsConnected = true;
             tag.Sector = 0;
         }
@@ -44,7 +46,9 @@ namespace Android.Nfc.Tech
             CheckPage(pageOffset);
             var data = new byte[16];
             for (int i = 0; i < data.Length; i++)
+            {
                 data[i] = tag.Memory[Offset((pageOffset * 4 + i) % (Tag.PagesPerSector * 4))];
+            }
             return data;
         }
 
@@ -52,7 +56,9 @@ namespace Android.Nfc.Tech
         {
             CheckPage(pageOffset);
             if (data == null || data.Length != 4)
+            {
                 throw new ArgumentException("A page holds 4 bytes.", nameof(data));
+            }
             Array.Copy(data, 0, tag.Memory, Offset(pageOffset * 4), 4);
         }
 
@@ -85,11 +91,17 @@ namespace Android.Nfc.Tech
         private void CheckPage(int pageOffset)
         {
             if (tag.Removed)
+            {
                 throw new TagLostException();
+            }
             if (!IsConnected)
+            {
                 throw new InvalidOperationException("Not connected.");
+            }
             if (pageOffset < 0 || pageOffset >= Tag.PagesPerSector)
+            {
                 throw new IndexOutOfRangeException("page out of range: " + pageOffset);
+            }
         }
     }
 }

@@ -44,7 +44,9 @@ namespace Android.Nfc
         public bool Present(Tag tag)
         {
             if (!IsEnabled || readerCallback == null)
+            {
                 return false;
+            }
 
             readerCallback.OnTagDiscovered(tag);
             return true;

@@ -34,11 +34,15 @@ namespace Android.Nfc
         public static Tag FromUserHex(string hex)
         {
             if (hex.Length % 2 != 0 || hex.Length / 2 > UserBytes)
+            {
                 throw new ArgumentException("User pages hold at most " + UserBytes + " whole bytes.", nameof(hex));
+            }
 
             var tag = new Tag();
             for (int i = 0; i < hex.Length / 2; i++)
+            {
                 tag.Memory[UserIndex(i)] = Convert.ToByte(hex.Substring(i * 2, 2), 16);
+            }
             return tag;
         }
 
@@ -49,7 +53,9 @@ namespace Android.Nfc
         {
             var hex = new StringBuilder(byteCount * 2);
             for (int i = 0; i < byteCount; i++)
+            {
                 hex.Append(Memory[UserIndex(i)].ToString("X2"));
+            }
             return hex.ToString();
         }
 
@@ -57,7 +63,9 @@ namespace Android.Nfc
         {
             int page = userByte / 4 + FirstUserPage;
             if (page > LastUserPageSector0)
+            {
                 page += PagesPerSector - LastUserPageSector0 - 1;
+            }
             return page * 4 + userByte % 4;
         }
     }

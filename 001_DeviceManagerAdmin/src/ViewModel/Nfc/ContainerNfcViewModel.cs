@@ -45,9 +45,24 @@ namespace DeviceManagerAdmin.ViewModel.Nfc
         private string version;
         private bool visible400;
         private bool visibleEn12830;
-        private bool isWleConfig, isQpeConfig, isLoraConfig, isElaConfig, isNetworkConfig, isBleConfig, isBeaconConfig, isEddystoneConfig, isSensorConfig;
-        private ObservableCollection<NfcTagUi> itemsConfigWirepas, itemsConfigQpe, itemsConfigLora, itemsConfigEla, itemsConfigNetwork,
-            itemsConfigBle, itemsConfigBeacon, itemsConfigEddystone, itemsConfigSensor;
+        private bool isWleConfig;
+        private bool isQpeConfig;
+        private bool isLoraConfig;
+        private bool isElaConfig;
+        private bool isNetworkConfig;
+        private bool isBleConfig;
+        private bool isBeaconConfig;
+        private bool isEddystoneConfig;
+        private bool isSensorConfig;
+        private ObservableCollection<NfcTagUi> itemsConfigWirepas;
+        private ObservableCollection<NfcTagUi> itemsConfigQpe;
+        private ObservableCollection<NfcTagUi> itemsConfigLora;
+        private ObservableCollection<NfcTagUi> itemsConfigEla;
+        private ObservableCollection<NfcTagUi> itemsConfigNetwork;
+        private ObservableCollection<NfcTagUi> itemsConfigBle;
+        private ObservableCollection<NfcTagUi> itemsConfigBeacon;
+        private ObservableCollection<NfcTagUi> itemsConfigEddystone;
+        private ObservableCollection<NfcTagUi> itemsConfigSensor;
 
         private static TagBase Tag => (TagBase)DataService.getInstance().RawTag;
 
@@ -95,15 +110,27 @@ namespace DeviceManagerAdmin.ViewModel.Nfc
                 ConfigParameter p = parameter.Value;
                 string text = Convert.ToString(p.value, CultureInfo.InvariantCulture) ?? string.Empty;
                 var row = new NfcTagUi { ConfigName = parameter.Key };
-                if (p.readOnly) row.Text_Value = text;
-                else if (p.type == "array") row.Custom_Value = text;
+                if (p.readOnly)
+                {
+                    row.Text_Value = text;
+                }
+                else if (p.type == "array")
+                {
+                    row.Custom_Value = text;
+                }
                 else if (p.items != null)
                 {
                     row.Picker_Items = p.items;
                     row.Picker_Value = p.items.FirstOrDefault(i => Convert.ToString(i, CultureInfo.InvariantCulture) == text);
                 }
-                else if (p.type == "boolean" || p.value is bool) row.Switch_Value = Convert.ToBoolean(p.value);
-                else row.Edit_Value = text;
+                else if (p.type == "boolean" || p.value is bool)
+                {
+                    row.Switch_Value = Convert.ToBoolean(p.value);
+                }
+                else
+                {
+                    row.Edit_Value = text;
+                }
                 rows.Add(row);
             }
             return rows;
@@ -120,24 +147,63 @@ namespace DeviceManagerAdmin.ViewModel.Nfc
             foreach (NfcTagUi row in rows)
             {
                 ConfigParameter p = section[row.ConfigName];
-                if (row.Custom_Value != null || row.Text_Value != null) continue;
-                if (row.Picker_Items != null) p.value = row.Picker_Value;
-                else if (row.Edit_Value == null) p.value = row.Switch_Value;
-                else if (p.type == "integer" || (p.type == null && p.value is long)) p.value = long.Parse(row.Edit_Value.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture);
-                else if (p.type == "number" || (p.type == null && p.value is double)) p.value = double.Parse(row.Edit_Value.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture);
-                else p.value = row.Edit_Value;
+                if (row.Custom_Value != null || row.Text_Value != null)
+                {
+                    continue;
+                }
+                if (row.Picker_Items != null)
+                {
+                    p.value = row.Picker_Value;
+                }
+                else if (row.Edit_Value == null)
+                {
+                    p.value = row.Switch_Value;
+                }
+                else if (p.type == "integer" || (p.type == null && p.value is long))
+                {
+                    p.value = long.Parse(row.Edit_Value.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture);
+                }
+                else if (p.type == "number" || (p.type == null && p.value is double))
+                {
+                    p.value = double.Parse(row.Edit_Value.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture);
+                }
+                else
+                {
+                    p.value = row.Edit_Value;
+                }
             }
         }
 
         private async Task OnAction_Clicked(string action)
         {
-            if (action == lang("NFC_MENU_ACTION_RAW")) await NavigationService.NavigateToAsync<RawViewModel>(rawHex);
-            else if (action == lang("NFC_MENU_ACTION_WRITE")) await writeConfiguration(null);
-            else if (action == lang("MENU_NFC_ACTION_POWEROFF")) await writeConfiguration(false);
-            else if (action == lang("MENU_NFC_ACTION_POWERON")) await writeConfiguration(true);
-            else if (action == lang("NFC_MENU_ACTION_CF")) await NavigationService.NavigateToAsync<CustomFrameMainViewModel>();
-            else if (action == lang("NFC_MENU_ACTION_SECURITY")) await NavigationService.NavigateToAsync<ConfigSecurityViewModel>(this);
-            else if (action == lang("NFC_MENU_ACTION_DATALOGGER")) await NavigationService.NavigateToAsync<DataloggerNfcViewModel>();
+            if (action == lang("NFC_MENU_ACTION_RAW"))
+            {
+                await NavigationService.NavigateToAsync<RawViewModel>(rawHex);
+            }
+            else if (action == lang("NFC_MENU_ACTION_WRITE"))
+            {
+                await writeConfiguration(null);
+            }
+            else if (action == lang("MENU_NFC_ACTION_POWEROFF"))
+            {
+                await writeConfiguration(false);
+            }
+            else if (action == lang("MENU_NFC_ACTION_POWERON"))
+            {
+                await writeConfiguration(true);
+            }
+            else if (action == lang("NFC_MENU_ACTION_CF"))
+            {
+                await NavigationService.NavigateToAsync<CustomFrameMainViewModel>();
+            }
+            else if (action == lang("NFC_MENU_ACTION_SECURITY"))
+            {
+                await NavigationService.NavigateToAsync<ConfigSecurityViewModel>(this);
+            }
+            else if (action == lang("NFC_MENU_ACTION_DATALOGGER"))
+            {
+                await NavigationService.NavigateToAsync<DataloggerNfcViewModel>();
+            }
             else if (action == lang("NFC_MENU_ACTION_CLEAR")
                 && await DialogService.ShowConfirmAsync(lang("DIALOG_CONFIRM"), lang("DIALOG_WARNING_TITLE"), lang("DIALOG_LABEL_OK"), lang("DIALOG_CANCEL")))
             {
@@ -158,7 +224,10 @@ namespace DeviceManagerAdmin.ViewModel.Nfc
                     (tag.ela, ItemsConfigEla), (tag.network, ItemsConfigNetwork), (tag.ble, ItemsConfigBle), (tag.ibeacon, ItemsConfigBeacon),
                     (tag.eddystone, ItemsConfigEddystone), (tag.sensor, ItemsConfigSensor) })
                 {
-                    if (section != null) toSection(rows, section);
+                    if (section != null)
+                    {
+                        toSection(rows, section);
+                    }
                 }
             }
             catch (FormatException)

@@ -45,12 +45,24 @@ namespace DeviceManagerAdmin.ViewModel.Nfc
             // A write's DETECTED_TAG and FAIL_TAG come while other pages are shown: they leave the
             // state as it is.
             MessagingCenter.Subscribe<Application>(Reader, MessengerKeys.DETECTED_TAG, (sender) =>
-                Device.BeginInvokeOnMainThread(() => { if (shown) setState(ICON_READING, "NFC_STATE_READING"); }));
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    if (shown)
+                    {
+                        setState(ICON_READING, "NFC_STATE_READING");
+                    }
+                }));
             MessagingCenter.Unsubscribe<App, string>(Reader, MessengerKeys.READING_TAG);
             MessagingCenter.Subscribe<App, string>(Reader, MessengerKeys.READING_TAG, async (sender, hex) => await OnTagRead(hex));
             MessagingCenter.Unsubscribe<App, string>(Reader, MessengerKeys.FAIL_TAG);
             MessagingCenter.Subscribe<App, string>(Reader, MessengerKeys.FAIL_TAG, (sender, arg) =>
-                Device.BeginInvokeOnMainThread(() => { if (shown) setState(ICON_ERROR, "NFC_STATE_ERROR"); }));
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    if (shown)
+                    {
+                        setState(ICON_ERROR, "NFC_STATE_ERROR");
+                    }
+                }));
         }
 
         private bool shown => Application.Current.MainPage.Navigation.NavigationStack.LastOrDefault()?.BindingContext == this;
@@ -75,7 +87,9 @@ namespace DeviceManagerAdmin.ViewModel.Nfc
             setState(ICON_FINISH, "NFC_STATE_FINISH");
             // A tag read with a configuration open replaces it.
             if (Application.Current.MainPage.Navigation.NavigationStack.LastOrDefault()?.BindingContext is ContainerNfcViewModel)
+            {
                 await Application.Current.MainPage.Navigation.PopAsync(false);
+            }
             await NavigationService.NavigateToAsync<ContainerNfcViewModel>(hex);
         }
 

@@ -13,7 +13,9 @@ namespace SyvoMex.Crypto.Utils
         public static byte[] ToByteArray(string hex)
         {
             if (hex.Length % 2 != 0)
+            {
                 throw new FormatException("Hex text must have an even length");
+            }
 
             byte[] bytes = new byte[hex.Length / 2];
             for (int i = 0; i < bytes.Length; i++)

@@ -53,7 +53,10 @@ namespace DeviceManagerAdmin.ViewModel.Nfc.Datalogger
             {
                 foreach (var (c, e) in new[] { (Coeff_A, Expo_A), (Coeff_B, Expo_B), (Coeff_C, Expo_C) })
                 {
-                    if (string.IsNullOrWhiteSpace(c) && string.IsNullOrWhiteSpace(e)) continue;
+                    if (string.IsNullOrWhiteSpace(c) && string.IsNullOrWhiteSpace(e))
+                    {
+                        continue;
+                    }
                     coefs.Add(double.Parse((c ?? string.Empty).Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture));
                     expos.Add(int.Parse(e ?? string.Empty, NumberStyles.Integer, CultureInfo.InvariantCulture));
                 }

@@ -141,7 +141,9 @@ namespace DeviceManagerAdmin.Views.Bluetooth.Datalogger
             var cardLayout = new StackLayout { Margin = new Thickness(10), WidthRequest = 80 };
             // When true, the card shows only while the context's VisibleEn12830 is true.
             if (bindVisibility)
+            {
                 cardLayout.SetBinding(VisualElement.IsVisibleProperty, "VisibleEn12830");
+            }
 
             var card = new CardMenu();
             card.SetValue(CardMenu.CardIconProperty, icon);
@@ -167,7 +169,9 @@ namespace DeviceManagerAdmin.Views.Bluetooth.Datalogger
             // unwrapped to the running platform's value.
             object value = Application.Current.Resources[key];
             if (value is OnPlatform<T> onPlatform)
+            {
                 return onPlatform;
+            }
             return (T)value;
         }
 
