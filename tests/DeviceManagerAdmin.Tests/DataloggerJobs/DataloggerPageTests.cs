@@ -1,6 +1,7 @@
 using System.Linq;
 using Acr.UserDialogs;
 using DeviceManagerAdmin.Service;
+using DeviceManagerAdmin.ViewModel.Bluetooth.Datalogger;
 using DeviceManagerAdmin.Views.Bluetooth.Datalogger;
 using Xunit;
 using static DeviceManagerAdmin.Tests.AppHarness;
@@ -22,6 +23,21 @@ namespace DeviceManagerAdmin.Tests.DataloggerJobs
             WaitFor(() => Texts(page).Contains(Text("DATALOGGER_FINISH")));
             Assert.Equal(new[] { "01/02/2026 10:00:00 21.5", "01/02/2026 10:10:00 21.7" }, Rows(page));
             Assert.Equal(new[] { "FW_VERS", "LOG_DL" }, tag.Received);
+        }
+
+        [Fact]
+        public void RowsArrivingInQuickSuccessionAllReachTheTableInTheirOrder()
+        {
+            var tag = NewTag();
+            tag.AnswerDelay = System.TimeSpan.Zero;
+            var rows = Enumerable.Range(0, 300).Select(i => "01/02/2026 10:00:00 " + i).ToArray();
+            tag.Answer("FW_VERS", "VERS=2.0.0;");
+            tag.Answer("LOG_DL", new[] { "LOG_START 300" }.Concat(rows).Concat(new[] { "LOG_END" }).ToArray());
+
+            var page = OpenLogger(tag);
+
+            WaitFor(() => ((DataloggerViewModel)page.BindingContext).TableItems.Count == rows.Length);
+            Assert.Equal(rows, Rows(page));
         }
 
         [Fact]

@@ -47,6 +47,20 @@ namespace DeviceManagerAdmin.Tests.DataloggerJobs
         }
 
         [Fact]
+        public void CancelledFormatOrActionWritesAndSendsNothing()
+        {
+            ReadStandardLogger();
+
+            Export();
+            Export("csv");
+
+            WaitFor(() => UserDialogs.Shown.Count(d => d.Kind == DialogKind.ActionSheet) == 3);
+            Assert.False(Directory.Exists(Android.App.Application.ExternalFilesPath) && Directory.EnumerateFiles(Android.App.Application.ExternalFilesPath).Any());
+            Assert.False(Shown(DialogKind.Alert, "DIALOG_WRITE_OK"));
+            Assert.Empty(Email.Composed);
+        }
+
+        [Fact]
         public void MailedExportGoesAsAttachment()
         {
             var tag = ReadStandardLogger();

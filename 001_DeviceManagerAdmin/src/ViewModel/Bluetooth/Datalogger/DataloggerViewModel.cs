@@ -31,6 +31,7 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth.Datalogger
         private BluetoothTag CurrentTag;
         private bool isEN12830;//watch if the datalogger is an EN12830 or not
         private bool display;
+        private Task lastReply = Task.CompletedTask;
         private bool indicatorVisible;
         private bool visibleEn12830;
         private string statusDownload;
@@ -131,8 +132,17 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth.Datalogger
             {
                 choice = await DialogService.SelectActionAsync(TranslateExtension.GetLangRessource("DIALOG_EXPORT_1"), TranslateExtension.GetLangRessource("DIALOG_OPTION"), Configuration.EXPORT_FORMAT);
             }
+            // A cancelled choice exports nothing.
+            if (!Configuration.EXPORT_FORMAT_EN12830.Contains(choice))
+            {
+                return;
+            }
             //action d'export
             string actionExport = await DialogService.SelectActionAsync(TranslateExtension.GetLangRessource("DIALOG_EXPORT_2"), TranslateExtension.GetLangRessource("DIALOG_SEND"), Configuration.EXPORT_TYPE);
+            if (!Configuration.EXPORT_TYPE.Contains(actionExport))
+            {
+                return;
+            }
             string data = string.Empty;
             // The name is the tag name, an underscore and the date as MM_dd_yyyy. The extension is
             // added below, for example TagName_MM_dd_yyyy.csv.
@@ -252,9 +262,12 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth.Datalogger
         private async void OnGetData(App sender, string arg)
         {
             // The handler runs on a worker thread, so the work that must run on the UI thread,
-            // like navigation below, is posted back to the main thread.
-            await Task.Run(async () =>
+            // like navigation below, is posted back to the main thread. Each reply waits for the
+            // one before, so rows keep the order they arrive in.
+            Task previous = lastReply;
+            await (lastReply = Task.Run(async () =>
             {
+                await previous;
                 if (DataService.getInstance().LastCommandSend.Equals(ElaCommands.FW_VERS))//state datalogger
                 {
                     FactoryAnswer.getInstance().parseTagAnswer(arg);
@@ -307,7 +320,8 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth.Datalogger
                         ItemDatalogger elem = FactoryAnswer.getInstance().parseDatalogger(arg, true);
                         if (elem != null)
                         {
-                            TableItems.Add(elem);
+                            // The bound table changes on the main thread only.
+                            Device.BeginInvokeOnMainThread(() => TableItems.Add(elem));
                         }
                     }
                 }
@@ -385,7 +399,7 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth.Datalogger
                             ItemDatalogger elem = FactoryAnswer.getInstance().parseDatalogger(arg, isEN12830);
                             if (elem != null)
                             {
-                                TableItems.Add(elem);
+                                Device.BeginInvokeOnMainThread(() => TableItems.Add(elem));
                             }
                             else
                             {
@@ -398,7 +412,7 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth.Datalogger
 
                     }
                 }
-            });
+            }));
         }
 
         private async void sendDataloggerRead()
