@@ -22,6 +22,10 @@ namespace Xamarin.Essentials
         public static string Name { get; set; } = Environment.MachineName;
     }
 
+    public class FeatureNotSupportedException : NotSupportedException
+    {
+    }
+
     public class EmailAttachment
     {
         public EmailAttachment(string fullPath)
@@ -43,8 +47,17 @@ namespace Xamarin.Essentials
     {
         public static List<EmailMessage> Composed { get; } = new List<EmailMessage>();
 
+        /// <summary>
+        /// False: the phone has no mail client, and composing throws as on such a phone.
+        /// </summary>
+        public static bool Supported { get; set; } = true;
+
         public static Task ComposeAsync(EmailMessage message)
         {
+            if (!Supported)
+            {
+                throw new FeatureNotSupportedException();
+            }
             Composed.Add(message);
             return Task.CompletedTask;
         }

@@ -23,7 +23,6 @@ namespace DeviceManagerAdmin.ViewModel
 
         private async System.Threading.Tasks.Task onExportFile()
         {
-            // IsBusy is not reset if composing throws, because there is no finally.
             IsBusy = true;
             var message = new EmailMessage
             {
@@ -35,8 +34,14 @@ namespace DeviceManagerAdmin.ViewModel
             var uri = StorageService.GetFilePath(DataService.getInstance().FileName);
             message.Attachments.Add(new EmailAttachment(uri));
             // ConfigureAwait(false) means IsBusy may be set off the UI thread.
-            await Email.ComposeAsync(message).ConfigureAwait(false);
-            IsBusy = false;
+            try
+            {
+                await Email.ComposeAsync(message).ConfigureAwait(false);
+            }
+            finally
+            {
+                IsBusy = false;
+            }
         }
 
         public string Text

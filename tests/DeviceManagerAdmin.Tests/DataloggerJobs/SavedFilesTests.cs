@@ -31,6 +31,19 @@ namespace DeviceManagerAdmin.Tests.DataloggerJobs
             Current.ToolbarItems.Single().Command.Execute(null);
             WaitFor(() => Email.Composed.Any());
             Assert.Equal(Path.Combine(Android.App.Application.ExternalFilesPath, "A_03_01_2026.csv"), Email.Composed.Single().Attachments.Single().FullPath);
+
+            // A phone without mail: composing throws, and the page is not left busy.
+            Email.Supported = false;
+            try
+            {
+                var export = (MvvmHelpers.Interfaces.IAsyncCommand)Current.ToolbarItems.Single().Command;
+                Assert.ThrowsAsync<FeatureNotSupportedException>(() => export.ExecuteAsync()).Wait();
+                Assert.False(((DeviceManagerAdmin.ViewModel.ViewFileViewModel)Current.BindingContext).IsBusy);
+            }
+            finally
+            {
+                Email.Supported = true;
+            }
         }
     }
 }
