@@ -19,12 +19,12 @@ namespace DeviceManagerAdmin.ViewModel
         }
 
         /// <summary>
-        /// Runs when the page appears; an empty or null list skips populateItems, so nothing is
-        /// read from preferences then.
+        /// Runs when the page appears; the list is filled from preferences only while it is
+        /// empty, so a later appearance does not add the saved tags twice.
         /// </summary>
         private async System.Threading.Tasks.Task OnFavorite_OnAppearing()
         {
-            if (ItemsBle != null && ItemsBle.Count != 0)
+            if (ItemsBle != null && ItemsBle.Count == 0)
             {
                 populateItems();
             }

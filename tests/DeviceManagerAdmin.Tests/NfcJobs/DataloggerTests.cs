@@ -30,7 +30,7 @@ namespace DeviceManagerAdmin.Tests.NfcJobs
             dates[0].Date = new DateTime(2024, 2, 1);
             dates[1].Date = new DateTime(2024, 2, 2);
             All<TimePicker>(page).Single().Time = new TimeSpan(9, 5, 3);
-            All<Picker>(page).Single().SelectedItem = "+02:00";
+            All<Picker>(page).Single().SelectedItem = "+09:00";
             All<Switch>(page).ToList().ForEach(s => s.IsToggled = true);
 
             Tap(All<ButtonLargeIcon>(page).First());
@@ -48,7 +48,7 @@ namespace DeviceManagerAdmin.Tests.NfcJobs
 
             Assert.Single(Alerts("DIALOG_WRITE_OK"));
             var written = JObject.Parse(Model(blank).toJson());
-            Assert.Equal("01022024|1|02022024|09:05:03|+02:00", string.Join("|", new[] { "ReportDate", "EtalResult", "CalibDate", "CalibHour", "CalibTZ" }.Select(k => written["datalogger"][k])));
+            Assert.Equal("01022024|1|02022024|09:05:03|+09:00", string.Join("|", new[] { "ReportDate", "EtalResult", "CalibDate", "CalibHour", "CalibTZ" }.Select(k => written["datalogger"][k])));
             Assert.Equal("1|2|1.5,-0.25|1,0", string.Join("|", written[calibSection]["CalibEN"], written[calibSection]["NbPolyVal"],
                 string.Join(",", written[calibSection]["PolyCoef"]), string.Join(",", written[calibSection]["PolyExpo"])));
 

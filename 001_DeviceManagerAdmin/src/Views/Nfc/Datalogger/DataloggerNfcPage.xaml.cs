@@ -78,9 +78,9 @@ namespace DeviceManagerAdmin.Views.Nfc.Datalogger
             gmtPicker.SelectedIndex = 1;
             foreach (var offset in new[] {
                 "+00:00", "+01:00", "+02:00", "+03:00", "+04:00", "+05:00", "+06:00", "+07:00",
-                "+08:00", "+10:00", "+11:00", "+12:00",
+                "+08:00", "+09:00", "+10:00", "+11:00", "+12:00",
                 "-01:00", "-02:00", "-03:00", "-04:00", "-05:00", "-06:00", "-07:00", "-08:00",
-                "-10:00", "-11:00", "-12:00" }) {
+                "-09:00", "-10:00", "-11:00", "-12:00" }) {
                 gmtPicker.Items.Add(offset);
             }
             layout.Children.Add(CreateFrame("\uF0AC", gmtPicker));
