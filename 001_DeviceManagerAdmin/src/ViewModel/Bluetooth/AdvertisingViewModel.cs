@@ -245,10 +245,11 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth
                 BluetoothController.GetInstance().Disconnect();
             }
 
-            // The subscription lives only while the page is shown and is undone in
+            // The subscriptions live only while the page is shown and are undone in
             // OnBluetooth_OnDisappearing. Subscribing twice without that would deliver each
             // broadcast twice.
             MessagingCenter.Subscribe<App, BluetoothTag>(Xamarin.Forms.Application.Current, "NEW_TAG_BLE", OnNewTagEvent);
+            MessagingCenter.Subscribe<App, string>(Xamarin.Forms.Application.Current, "DISCONNECT_BLE", OnTagDisconnect);
             BluetoothService.StartScanner("");
         }
 

@@ -31,17 +31,14 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth.Datalogger
         #region Bluetooth
 
         /// <summary>
-        /// Runs each time the calibration page appears. It subscribes to tag messages, asks the tag
-        /// for its report and resets the screen. Both subscriptions must be undone on disappearing,
+        /// Runs each time the calibration page appears. It subscribes to tag messages, resets the
+        /// screen and asks the tag for its report. Both subscriptions must be undone on disappearing,
         /// or the handlers keep running for a hidden page.
         /// </summary>
         private async Task OnCalibration_OnAppearing()
         {
             MessagingCenter.Subscribe<App, string> (App.Current, "DISCONNECT_BLE", OnTagDisconnect);
             MessagingCenter.Subscribe<App, string> (App.Current, "GET_DATA", OnGetData);
-            // The request is READ_REPORT_VAL followed by the stored password. OnGetData only
-            // handles answers while LastCommandSend still contains READ_REPORT_VAL.
-            BluetoothService.SendCommand(ElaCommands.READ_REPORT_VAL + DataService.getInstance().Password);
             // Hide all three pair rows until a complete report has been received.
             Value1 = false;
             Value2 = false;
@@ -50,6 +47,10 @@ namespace DeviceManagerAdmin.ViewModel.Bluetooth.Datalogger
             // toward the expected total.
             DataService.getInstance().BluetoothTag.DataloggerEn12830.CalibrationReport =
                 new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>>();
+            // The request is READ_REPORT_VAL followed by the stored password, sent once the screen
+            // and report are reset. OnGetData only handles answers while LastCommandSend still
+            // contains READ_REPORT_VAL.
+            BluetoothService.SendCommand(ElaCommands.READ_REPORT_VAL + DataService.getInstance().Password);
         }
 
         private async Task OnCalibration_OnDisappearing()
