@@ -299,8 +299,8 @@ namespace SyvoMex.Error
         private static readonly string STR_GRPC_CONNECT_ERROR_TIMEOUT = "Failed to connect to gRPC server: timeout";
         private static readonly string STR_DESERIALIZATION_FAILED = "Failed to deserialize object";
 
-        private static readonly string STR_BLUETOOTH_INTERFACE_NON_INIT = "You're trying to initialize an new instance of bluetooth connector which is already initialize";
-        private static readonly string STR_BLUETOOTH_INTERFACE_ALREADY_INIT = "You're trying to release an new instance of bluetooth connector which is already release";
+        private static readonly string STR_BLUETOOTH_INTERFACE_NON_INIT = "You're trying to release an new instance of bluetooth connector which is already release";
+        private static readonly string STR_BLUETOOTH_INTERFACE_ALREADY_INIT = "You're trying to initialize an new instance of bluetooth connector which is already initialize";
         private static readonly string STR_BLUETOOTH_INTERFACE_AUTHENTICATION_NOT_DEFINED = "The authentication interface is not defined";
         private static readonly string STR_BLUETOOTH_INVALID_USER = "Invalid user information : your user credentials used to connect to the bluetooth micro service are not valid or have expire";
         private static readonly string STR_BLUETOOTH_WRONG_SESSION_ID = "Bad session Id associated to your request according to the core authentication";

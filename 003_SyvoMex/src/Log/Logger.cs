@@ -85,8 +85,17 @@ namespace SyvoMex.Log
                 {
                     // In auto flush mode items never enter m_Items, so getLastItems and flush do
                     // not see anything logged during that period.
-                    File.AppendAllText(m_AutoFlushPath, item.getLine());
-                    File.AppendAllText(m_AutoFlushPath, Environment.NewLine);
+                    try
+                    {
+                        File.AppendAllText(m_AutoFlushPath, item.getLine());
+                        File.AppendAllText(m_AutoFlushPath, Environment.NewLine);
+                    }
+                    catch
+                    {
+                        // The mutex is held when the append fails, so later calls must not wait on it.
+                        m_Mutex.ReleaseMutex();
+                        throw;
+                    }
                 }
                 else
                 {
@@ -136,7 +145,11 @@ namespace SyvoMex.Log
             List<LogItem> list = new List<LogItem>();
 
             //Add array from memory
-            list.AddRange(m_Items);
+            if (m_Mutex.WaitOne())
+            {
+                list.AddRange(m_Items);
+                m_Mutex.ReleaseMutex();
+            }
 
             //Add array from file
             if (File.Exists(ExportFileName))
@@ -171,7 +184,7 @@ namespace SyvoMex.Log
             {
                 // Walks from newest to oldest, so the result is newest first. Copies are returned
                 // so callers cannot change stored items.
-                for( int counter = m_Items.Count - 1; counter >= 0; counter-- )
+                for( int counter = m_Items.Count - 1; counter >= 0 && count < last_number_desired; counter-- )
                 {
                     LogItem item = m_Items[counter];                    
                     // level acts as a flag mask: an item is kept only when all bits of its level
@@ -231,8 +244,8 @@ namespace SyvoMex.Log
                 {
                     if (m_Items.Count > 0)
                     {
-                        // create folders if they don't exist
-                        if (!Directory.Exists(Path.GetDirectoryName(filepath)))
+                        // create folders if they don't exist (a plain file name has none)
+                        if (!string.IsNullOrEmpty(Path.GetDirectoryName(filepath)) && !Directory.Exists(Path.GetDirectoryName(filepath)))
                         {
                             Directory.CreateDirectory(Path.GetDirectoryName(filepath));
                         }
@@ -270,8 +283,8 @@ namespace SyvoMex.Log
                     
                     if (items.Count > 0)
                     {
-                        // create folders if they don't exist
-                        if (!Directory.Exists(Path.GetDirectoryName(filepath)))
+                        // create folders if they don't exist (a plain file name has none)
+                        if (!string.IsNullOrEmpty(Path.GetDirectoryName(filepath)) && !Directory.Exists(Path.GetDirectoryName(filepath)))
                         {
                             Directory.CreateDirectory(Path.GetDirectoryName(filepath));
                         }
@@ -284,10 +297,9 @@ namespace SyvoMex.Log
                             }
                         }
 
-                        // clear takes the same mutex again, which does not block because Mutex
-                        // allows re-entry by its owning thread. It empties the whole list,
-                        // including items that logLevel filtered out and that were not written.
-                        clear();
+                        // Only the written items leave memory; those that logLevel filtered out
+                        // stay for a later flush.
+                        m_Items.RemoveAll(item => logLevel.HasFlag(item.Level));
                     }
                     
                     m_Mutex.ReleaseMutex();

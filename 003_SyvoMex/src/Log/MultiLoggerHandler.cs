@@ -2,6 +2,7 @@ using SyvoMex.Error;
 using SyvoMex.Log;
 using SyvoMex.Tools;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -160,8 +161,9 @@ namespace SyvoMex.Log
                         }
 
                         // The next GetLogger call for this key creates a fresh logger; since
-                        // flushing uses append, earlier file content is kept.
-                        m_Loggers.TryRemove(loggerKey, out logger);
+                        // flushing uses append, earlier file content is kept. Only this logger is
+                        // removed, not one created for the key since.
+                        ((ICollection<KeyValuePair<string, Logger>>)m_Loggers).Remove(new KeyValuePair<string, Logger>(loggerKey, logger));
                     }
                 }
             }

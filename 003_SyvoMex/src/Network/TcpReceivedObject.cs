@@ -8,7 +8,7 @@ namespace SyvoMex.Network
     public abstract class TcpReceivedObject
     {
         protected const int TCP_OK = 0;
-        protected const int TCP_KO = 0;
+        protected const int TCP_KO = 1;
         public bool bDisconnectionStateDetected = false;
         /// <summary>
         /// Implemented by each derived class to handle the data for the given socket.

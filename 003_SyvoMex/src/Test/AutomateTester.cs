@@ -38,13 +38,14 @@ namespace SyvoMex.Test
                         var result = method.Invoke(instance, parametersArray);
 
                         // A method that needs arguments or does not return bool throws here; it is
-                        // then reported as failed but does not change globalResult.
+                        // then reported as failed and fails the whole run.
                         globalResult &= (bool)result;
 
                         Tracer.getInstance().ReportTestresult(func, (bool)result, null);
                     }
                     catch (Exception e)
                     {
+                        globalResult = false;
                         Tracer.getInstance().ReportTestresult(func, false, e);
                     }
                 }

@@ -3,6 +3,7 @@ using SyvoMex.Interfaces;
 using SyvoMex.Tools.Buffer;
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace DeviceManagerAdmin.Tests.SyvoMex
@@ -45,6 +46,16 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
             Assert.Equal(3, buffer.Size);
             Assert.Equal(new[] { 8, 9, 10 }, Ids(buffer.GetLastData("all")).OrderBy(i => i));
             Assert.Equal(6, buffer.GetSessionTotalAcquiredDevices("all"));
+        }
+
+        [Fact]
+        public void PushAtEachWrap_WhileAClientReads_BothFinish()
+        {
+            var buffer = new CircularBuffer<Dev>(1);
+            buffer.AddAcquisitionSession("s", null);
+            var producer = Task.Run(() => { for (int i = 0; i < 100000; i++) { buffer.Push(new Dev { Id = i }); } });
+            var client = Task.Run(() => { for (int i = 0; i < 100000; i++) { buffer.GetLastData("s"); } });
+            Assert.True(Task.WaitAll(new[] { producer, client }, 10000));
         }
 
         [Fact]

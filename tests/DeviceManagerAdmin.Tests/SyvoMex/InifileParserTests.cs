@@ -42,6 +42,21 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
         }
 
         [Fact]
+        public void Parse_KeyLines_WithCommentEqualsSignBracketsOrSpaces()
+        {
+            string file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "conf.ini");
+            File.WriteAllLines(file, new[] { "[S]", "a=1 ;note", "b=x=y", "c=[v]", "d = 4", "e=5" });
+            var ini = new InifileParser(file);
+
+            Assert.Equal("1", ini.get("S", "a"));
+            Assert.Equal("note", ini["[S]"].Single(e => e.key == "a").comment);
+            Assert.Equal("x=y", ini.get("S", "b"));
+            Assert.Equal("[v]", ini.get("S", "c"));
+            Assert.Equal("4", ini.get("S", "d"));
+            Assert.Equal("5", ini.get("S", "e"));
+        }
+
+        [Fact]
         public void Write_ReplacesInItsSection_InsertsNewKeys_AndAppendsNewSections()
         {
             string file = WriteIni();

@@ -33,7 +33,7 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
         }
 
         [Fact]
-        public void Flush_OverwritesOrAppends_AndByLevelWritesThatLevelAndEmptiesMemory()
+        public void Flush_OverwritesOrAppends_ToAPlainFileNameToo_AndByLevelWritesAndDropsOnlyThatLevel()
         {
             var dir = Directory.CreateTempSubdirectory();
             string file = Path.Combine(dir.FullName, "sub", "app.log");
@@ -49,14 +49,20 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
 
             logger.add(new LogItem("two", EnuLogLevel.Warning));
             Assert.True(logger.flush(EnuLogLevel.Warning));
-            Assert.Empty(logger.Items);
-            var fromFile = logger.getAll();
-            Assert.Equal(new[] { "two" }, Messages(fromFile));
-            Assert.Equal(EnuLogLevel.Warning, fromFile[0].Level);
+            Assert.Equal(new[] { "one" }, Messages(logger.Items));
+            var all = logger.getAll();
+            Assert.Equal(new[] { "one", "two" }, Messages(all).OrderBy(m => m));
+            Assert.Equal(EnuLogLevel.Warning, all.Single(i => i.Message == "two").Level);
+
+            var plain = new Logger(Guid.NewGuid().ToString("N") + ".log");
+            plain.add(new LogItem("here"));
+            Assert.True(plain.flush());
+            Assert.Contains("here", File.ReadAllText(plain.ExportFileName));
+            File.Delete(plain.ExportFileName);
         }
 
         [Fact]
-        public void FailedFlush_OfEitherOverload_LetsAnotherThreadAddAfter()
+        public void FailedFlush_OfEitherOverload_OrFailedAutoFlush_LetsAnotherThreadLogAfter()
         {
             var logger = new Logger(Directory.CreateTempSubdirectory().FullName);
             logger.add(new LogItem("one", EnuLogLevel.Info));
@@ -65,6 +71,11 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
             Assert.False(logger.flush(EnuLogLevel.Info));
 
             Assert.True(System.Threading.Tasks.Task.Run(() => logger.add(new LogItem("two", EnuLogLevel.Info))).Wait(2000));
+
+            var auto = new Logger();
+            auto.setAutoFlush(true, Path.Combine(Directory.CreateTempSubdirectory().FullName, "none", "auto.log"));
+            Assert.ThrowsAny<IOException>(() => auto.add(new LogItem("lost")));
+            Assert.True(System.Threading.Tasks.Task.Run(() => auto.clear()).Wait(2000));
         }
 
         [Fact]

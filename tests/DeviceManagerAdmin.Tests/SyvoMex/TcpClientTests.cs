@@ -9,6 +9,18 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
 {
     public class TcpClientTests
     {
+        private class Receiver : TcpReceivedObject
+        {
+            public static int Ok => TCP_OK;
+            public override int Process(Socket clientSocket) => clientSocket == null ? TCP_KO : TCP_OK;
+        }
+
+        [Fact]
+        public void ReceivedObject_FailedProcessDiffersFromSuccess()
+        {
+            Assert.NotEqual(Receiver.Ok, new Receiver().Process(null));
+        }
+
         [Fact]
         public void TcpClient_SendsItsDataToThePeer()
         {

@@ -62,6 +62,7 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
         {
             public string Name { get; set; }
             public List<int> Values { get; set; }
+            public string[] Tags { get; set; }
         }
 
         [Fact]
@@ -71,6 +72,7 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
             Assert.True(ObjectEquality.ObjectEquals(a, new Sample { Name = "x", Values = new List<int> { 1, 2 } }));
             Assert.False(ObjectEquality.ObjectEquals(a, new Sample { Name = "x", Values = new List<int> { 1, 3 } }));
             Assert.False(ObjectEquality.ObjectEquals(a, new Sample { Name = "x" }));
+            Assert.True(ObjectEquality.ObjectEquals(new Sample { Tags = new[] { "t", null } }, new Sample { Tags = new[] { "t", null } }));
             Assert.False(ObjectEquality.ObjectEquals(a, "x"));
             Assert.False(ObjectEquality.ObjectEquals(null, a));
         }
@@ -166,6 +168,8 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
             string code = File.ReadAllText(Path.Combine(dir, "Lang_en.cs"));
             Assert.Contains("namespace App.Lang\r\n{\r\npublic class Lang_en\r\n{\r\n", code);
             Assert.Contains("JSON_TRANSLATION_DICTIONNAY = \"{\\\"hello\\\": \\\"Hello\\\"}\";", code);
+            File.WriteAllText(json, "{\"q\":\"a\\\"b\"}");
+            Assert.Equal(@"{\""q\"":\""a\\\""b\""}", new CSharpFileFormatter().transformJsonForCode(json));
             Assert.False(new CSharpFileFormatter().publishFile(new LocalizationInputArgs { className = "X", outputDirectories = Path.Combine(dir, "none") }));
         }
 
@@ -218,7 +222,7 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
         [Theory]
         [InlineData(typeof(Passing), true)]
         [InlineData(typeof(Failing), false)]
-        [InlineData(typeof(Throwing), true)]
+        [InlineData(typeof(Throwing), false)]
         public void AutomateTester_RunsEveryPublicBoolMethod(Type type, bool expected)
         {
             Assert.Equal(expected, AutomateTester.testObject(type));

@@ -31,6 +31,7 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
             Assert.True(tag.tagVersionFromString("ELA FW Version: 1.2.3"));
             Assert.Equal(new[] { 1, 2, 3 }, new[] { tag.major, tag.minor, tag.release });
             Assert.False(new JALNOTORVersion().tagVersionFromString("Version: 1"));
+            Assert.False(new JALNOTORVersion().tagVersionFromString("Firmware 1.2.3 build"));
 
             Assert.True(V("1.2.3.4").compare(V("1.10.0.0")) < 0);
             Assert.True(V("2.0.0.0").compare(V("1.9.9.9")) > 0);
@@ -81,6 +82,7 @@ namespace DeviceManagerAdmin.Tests.SyvoMex
             var url = new UrlBase();
             url.updateUrl("127.0.0.1", new Uri(Serve("200 OK", "hello")).Port, true);
             Assert.Equal("hello", new WebRequestComm(url).SendRequest());
+            Assert.Equal("hi", new WebRequestComm("127.0.0.1", new Uri(Serve("200 OK", "hi")).Port).SendRequest());
 
             var soft = new WebRequestSoftInfo { StrTargetUrl = Serve("200 OK", "[{\"softName\":\"app\",\"version\":\"3.1.0.0\"}]") };
             Assert.Equal("3.1.0.0", Assert.Single(soft.getInformations().softwareInfos).version);

@@ -65,8 +65,12 @@ namespace SyvoMex.Model.Versionning
             try
             {
                 // Takes the 5 characters after the last "Version: ". For example, "Version: 1.2.3"
-                // gives "1.2.3", so a fourth part is normally cut off. With fewer than 5
-                // characters left, Substring throws and the method returns false.
+                // gives "1.2.3", so a fourth part is normally cut off. Without the marker, or with
+                // fewer than 5 characters left, the method returns false.
+                if (FW_VERS.LastIndexOf("Version: ") < 0)
+                {
+                    return false;
+                }
                 string version = FW_VERS.Substring(FW_VERS.LastIndexOf("Version: ") + 9, 5);
                 string[] splittedVersion = version.Split(KEY_JALNOTOR_VERSION_SEP.ToCharArray());
                 if (splittedVersion.Length >= 1)

@@ -14,7 +14,7 @@ namespace SyvoMex.Network.Web
         public UrlBase UrlBase { get => m_urlBase; set => m_urlBase = value; }
         public bool IsHttp { get => m_bIsHttp; set => m_bIsHttp = value; }
 
-        bool m_bIsHttp;
+        bool m_bIsHttp = true;
 
 
 

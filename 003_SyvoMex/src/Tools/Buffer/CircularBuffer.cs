@@ -16,8 +16,7 @@ namespace SyvoMex.Tools.Buffer
         private const int DEFAULT_SIZE = 100;
 
         /// <summary>
-        /// Lock order is always index lock then sessions lock in Push, and sessions lock then index
-        /// lock in GetLastData.
+        /// Lock order is always sessions lock then index lock, in Push as in GetLastData.
         /// </summary>
         private readonly object m_IndexLock = new object();
         private readonly object m_SessionsLock = new object();
@@ -70,6 +69,7 @@ namespace SyvoMex.Tools.Buffer
             if (data == null)
                 return;
 
+            lock (m_SessionsLock)
             lock (m_IndexLock)
             {
                 m_Buffer[m_CurrentWriteIndex] = data;

@@ -60,6 +60,10 @@ namespace SyvoMex.Tools.Equality
                                 {
                                     Object x = xObjs.ElementAt(i);
                                     Object y = yObjs.ElementAt(i);
+                                    if ((x == null) && (y == null))
+                                    {
+                                        continue;
+                                    }
                                     // An element that cannot be converted with ChangeType throws,
                                     // so the whole comparison returns false.
                                     if (!x.Equals(System.Convert.ChangeType(y, x.GetType())) || !y.Equals(System.Convert.ChangeType(x, y.GetType())))

@@ -57,11 +57,12 @@ namespace SyvoMex.Tools.Localization
             if (!File.Exists(filename)) { return string.Empty; }
 
             string str = File.ReadAllText(filename);
-            // Line breaks and tabs are removed first so the JSON fits on one line; each double
-            // quote then becomes a backslash-quote so it can sit in a C# literal. Example:
-            // {"a":"b"} becomes {\"a\":\"b\"}.
+            // Line breaks and tabs are removed first so the JSON fits on one line; each backslash
+            // is then doubled and each double quote becomes a backslash-quote so it can sit in a
+            // C# literal. Example: {"a":"b"} becomes {\"a\":\"b\"}.
             return str
                 .Replace("\r", "").Replace("\n", "").Replace("\t", "")
+                .Replace("\\", "\\\\")
                 .Replace("\"", "\\\"");
         }
 

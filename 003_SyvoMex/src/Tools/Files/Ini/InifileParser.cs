@@ -32,11 +32,7 @@ namespace SyvoMex.Tools.Files.Ini
         private const string KEY_SECTION_OPEN = "[";
         private const string KEY_SECTION_CLOSE = "]";
         private const string KEY_SECTION_COMMENT = ";";
-        /// <summary>
-        /// This comment-separator char is '=', the same as the key separator, and is what the
-        /// parser splits on for inline comments.
-        /// </summary>
-        private const char KEY_C_SECTION_COMMENT = '=';
+        private const char KEY_C_SECTION_COMMENT = ';';
 
         private const string KEY_INIFILE_SEP = "=";
         private const char KEY_C_INIFILE_SEP = '=';
@@ -44,15 +40,14 @@ namespace SyvoMex.Tools.Files.Ini
 
         private bool m_bIsInitialized = false;
         /// <summary>
-        /// Regex template for a section header line; the section name is inserted unescaped, so
-        /// regex characters in it change the match.
+        /// Regex template for a section header line; the section name is inserted escaped.
         /// </summary>
         private string strSection = "^\\[{0}\\]$";
         /// <summary>
-        /// Regex template for a key line; the key is inserted unescaped. The comment group is the
-        /// text after "key=" that write keeps when replacing the value.
+        /// Regex template for a key line; the key is inserted escaped. The comment group is the
+        /// text from the ';' after "key=value" that write keeps when replacing the value.
         /// </summary>
-        private string strKey = @"^{0}\=.*(?<comment>[; ]*.*)$";
+        private string strKey = @"^\s*{0}\s*\=[^;]*(?<comment>[; ]*.*)$";
 
         private string m_filepath = string.Empty;
         /// <summary>
@@ -112,10 +107,10 @@ namespace SyvoMex.Tools.Files.Ini
                         if (!line.Equals(string.Empty))
                         {
                             //check if entry is a section or a pair key/value
-                            if (line.Contains(KEY_SECTION_OPEN) && line.Contains(KEY_SECTION_CLOSE))
+                            if (line.StartsWith(KEY_SECTION_OPEN) && line.Contains(KEY_SECTION_CLOSE))
                             {//Add section
                                 // Section keys are stored with their brackets exactly as the line
-                                // reads, including any surrounding text. A repeated section header
+                                // reads, including any text after them. A repeated section header
                                 // makes Add throw, which ends parsing with a false result.
                                 m_strLastSectionParsed = line;
                                 this.Add(m_strLastSectionParsed, new List<InifileEntry>());
@@ -131,21 +126,21 @@ namespace SyvoMex.Tools.Files.Ini
                                 }
                                 else
                                 {//contient la valeur
-                                    // Only the first two parts after splitting on '=' are kept, so
-                                    // text after a second '=' is not part of the value.
-                                    string[] tmp = line.Split(KEY_C_INIFILE_SEP);
+                                    // Split on the first '=' only, so the value may hold more.
+                                    string[] tmp = line.Split(new[] { KEY_C_INIFILE_SEP }, 2);
                                     if (tmp.Length >= 2)
                                     {
-                                        entry.key = tmp[0];
-                                        entry.value = tmp[1];
+                                        entry.key = tmp[0].Trim();
+                                        entry.value = tmp[1].Trim();
                                         if (line.Contains(KEY_SECTION_COMMENT))
                                         {//si il y a un commentaire
                                             entry.containCommentOnly = true;
-                                            // Splits the value on '=', not on ';'. When no second
-                                            // part exists the whole line is stored as the comment.
+                                            // The value ends at the ';'. When the ';' is not in the
+                                            // value the whole line is stored as the comment.
                                             string[] perLineComment = entry.value.Split(KEY_C_SECTION_COMMENT);
                                             if (perLineComment.Length >= 2)
                                             {
+                                                entry.value = perLineComment[0].Trim();
                                                 entry.comment = perLineComment[1];
                                             }
                                             else { entry.comment = line; }
@@ -316,8 +311,8 @@ namespace SyvoMex.Tools.Files.Ini
                     // comment captured by the regex.
                     List<string> lines = File.ReadAllLines(this.m_filepath).ToList();
                     bool found = false;
-                    Regex sectionRe = new Regex(string.Format(strSection, section));
-                    Regex keyRe = new Regex(string.Format(strKey, key));
+                    Regex sectionRe = new Regex(string.Format(strSection, Regex.Escape(section)));
+                    Regex keyRe = new Regex(string.Format(strKey, Regex.Escape(key)));
                     for (int i = 0; i < lines.Count; i++)
                     {
                         // Once the section header is seen, every later line is checked, including
