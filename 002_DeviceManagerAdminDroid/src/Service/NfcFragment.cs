@@ -136,10 +136,13 @@ namespace DeviceManagerAdmin.Droid.Service
                     raw += readed;
                     index += 4;
                     // The first sector's pages end here, so reading continues from page 0 of
-                    // sector 1.
+                    // sector 1. A failed sector change fails the read.
                     if (index >= 223)
                     {
-                        changeSector(tag, 1);
+                        if (!changeSector(tag, 1))
+                        {
+                            throw new TagLostException();
+                        }
                         index = 0;
                         firstTime = true;
                     }
@@ -149,7 +152,8 @@ namespace DeviceManagerAdmin.Droid.Service
             }
             catch (Exception)
             {
-                tag.Close();
+                // A tag of another technology has no MifareUltralight, so there is nothing to close.
+                tag?.Close();
                 MessagingCenter.Send<App, string>((App)Xamarin.Forms.Application.Current, "FAIL_TAG", raw);
             }
         }
@@ -323,7 +327,10 @@ namespace DeviceManagerAdmin.Droid.Service
                             // and the wipe loop's 226.
                             if (index >= 224)
                             {
-                                changeSector(tag, 1);
+                                if (!changeSector(tag, 1))
+                                {
+                                    throw new TagLostException();
+                                }
                                 index = 0;
                             }
                         }
@@ -340,7 +347,10 @@ namespace DeviceManagerAdmin.Droid.Service
                             index++;
                             if (index >= 226)
                             {
-                                changeSector(tag, 1);
+                                if (!changeSector(tag, 1))
+                                {
+                                    throw new TagLostException();
+                                }
                                 index = 0;
                             }
                         }
@@ -353,7 +363,8 @@ namespace DeviceManagerAdmin.Droid.Service
             }
             catch (Exception)
             {
-                tag.Close();
+                // A tag of another technology has no MifareUltralight, so there is nothing to close.
+                tag?.Close();
                 this.isReading = true;
                 MessagingCenter.Send<App, string>((App)Xamarin.Forms.Application.Current, "FAIL_TAG", string.Empty);
                 return false;

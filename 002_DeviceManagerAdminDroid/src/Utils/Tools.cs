@@ -14,14 +14,15 @@ namespace DeviceManagerAdmin.Droid.Utils
 
         /// <summary>
         /// Builds the record header for an Elason payload given as hex text, so raw.Length / 2 is
-        /// the payload length in bytes. Payloads under 255 bytes get a short header with one-byte
-        /// lengths; longer ones get a long header with two-byte lengths.
+        /// the payload length in bytes. Payloads whose outer length (payload plus 10) stays under
+        /// 255 bytes get a short header with one-byte lengths; longer ones get a long header with
+        /// two-byte lengths.
         /// </summary>
         public static string generateElasonHeader(string raw)
         {
             string header = string.Empty;
 
-            if (raw.Length / 2 < 255)
+            if (raw.Length / 2 + 10 < 255)
             {
                 header += HEADER_ELASON_0;
                 // The outer length is the payload plus 10 header bytes. For a 100-byte payload

@@ -18,7 +18,7 @@ namespace Android.Nfc.Tech
             this.tag = tag;
         }
 
-        public static MifareUltralight Get(Tag tag) => tag == null ? null : new MifareUltralight(tag);
+        public static MifareUltralight Get(Tag tag) => tag == null || !tag.Ultralight ? null : new MifareUltralight(tag);
 
         public bool IsConnected { get; private set; }
 

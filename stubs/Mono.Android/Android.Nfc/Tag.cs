@@ -29,6 +29,11 @@ namespace Android.Nfc
         public bool Removed { get; set; }
 
         /// <summary>
+        /// False: a tag of another technology, which MifareUltralight.Get does not take.
+        /// </summary>
+        public bool Ultralight { get; set; } = true;
+
+        /// <summary>
         /// A blank tag whose user pages start with the given bytes (hex).
         /// </summary>
         public static Tag FromUserHex(string hex)

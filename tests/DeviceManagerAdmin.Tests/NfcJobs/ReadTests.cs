@@ -44,6 +44,8 @@ namespace DeviceManagerAdmin.Tests.NfcJobs
             Assert.Contains("\uF00D", Texts(page));
             NfcAdapter.Default.Present(Tag.FromUserHex("03FF0020"));
             Assert.Contains(Text("NFC_STATE_ERROR"), Texts(page));
+            NfcAdapter.Default.Present(new Tag { Ultralight = false });
+            Assert.Contains(Text("NFC_STATE_ERROR"), Texts(page));
 
             Read(TagOf(BLE));
         }

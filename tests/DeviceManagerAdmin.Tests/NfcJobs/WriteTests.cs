@@ -90,6 +90,7 @@ namespace DeviceManagerAdmin.Tests.NfcJobs
         [Theory]
         [InlineData("{\"title\":\"TagElasonBase\",\"version\":\"4.0.0\",\"name\":\"PUCK\",\"custom_frame\":{\"type\":\"string\",\"value\":\"010406\"}}", true)]
         [InlineData("{\"title\":\"TagBleValues\",\"version\":\"2.1.0\",\"name\":\"BLUE 1K\"}r/json{\"T\":21.5}", false)]
+        [InlineData("{\"title\":\"TagElasonBase\",\"version\":\"4.0.0\",\"name\":\"PUCK 250 BYTES OF JSON ............................................................................................................................\",\"custom_frame\":{\"type\":\"string\",\"value\":\"010406\"}}", true)]
         public void WriteUsesTheHeaderOfTheTagsFamily(string json, bool eson)
         {
             Open();
@@ -102,6 +103,7 @@ namespace DeviceManagerAdmin.Tests.NfcJobs
 
             string written = TagOf(Model(tag).toJson(), eson).ReadUserHex().TrimEnd('0');
             Assert.StartsWith(written, blank.ReadUserHex());
+            Assert.Equal(Model(tag).name, Model(blank).name);
         }
 
         [Fact]
