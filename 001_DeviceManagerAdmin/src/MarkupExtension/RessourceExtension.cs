@@ -30,12 +30,12 @@ namespace DeviceManagerAdmin.MarkupExtension
         {
             // For example "abc/1" becomes "abc".
             fileName = fileName.Split('/')[0];
-            var ass = typeof(RessourceExtension).GetTypeInfo().Assembly;
-            AssemblyName assemblyName = ass.GetName();
+            var assembly = typeof(RessourceExtension).GetTypeInfo().Assembly;
+            AssemblyName assemblyName = assembly.GetName();
 
             // A missing resource gives a null stream, and the StreamReader constructor then
             // throws.
-            using (var reader = new StreamReader(ass.GetManifestResourceStream(assemblyName.Name + $".Ressources.{CUSTOM}." + fileName + ".elacf")))
+            using (var reader = new StreamReader(assembly.GetManifestResourceStream(assemblyName.Name + $".Ressources.{CUSTOM}." + fileName + ".elacf")))
             {
                 return JsonConvert.DeserializeObject<CustomFrameJson>(reader.ReadToEnd());
             }
@@ -47,10 +47,10 @@ namespace DeviceManagerAdmin.MarkupExtension
         public static List<string> GetAllCustomRessources()
         {
             List<string> listOut = new List<string>();
-            var ass = typeof(RessourceExtension).GetTypeInfo().Assembly;
-            AssemblyName assemblyName = ass.GetName();
+            var assembly = typeof(RessourceExtension).GetTypeInfo().Assembly;
+            AssemblyName assemblyName = assembly.GetName();
 
-            foreach (string elem in ass.GetManifestResourceNames())
+            foreach (string elem in assembly.GetManifestResourceNames())
             {
                 // This matches "custom" anywhere in the resource name, not only in the folder
                 // part.

@@ -21,11 +21,11 @@ namespace DeviceManagerAdmin.MarkupExtension
             // A missing key returns null rather than throwing.
             if (Text == null) return null;
 
-            var ass = typeof(TranslateExtension).GetTypeInfo().Assembly;
-            AssemblyName assemblyName = ass.GetName();
+            var assembly = typeof(TranslateExtension).GetTypeInfo().Assembly;
+            AssemblyName assemblyName = assembly.GetName();
             // The resource set is picked by the app language, while CurrentCulture picks the
             // satellite inside it.
-            ResourceManager resourceManager = new ResourceManager(assemblyName.Name + ".Ressources.Localization_" + AppConfiguration.Configuration.lang, ass);
+            ResourceManager resourceManager = new ResourceManager(assemblyName.Name + ".Ressources.Localization_" + AppConfiguration.Configuration.lang, assembly);
             string translated = resourceManager.GetString(Text, CultureInfo.CurrentCulture);
             if (!string.IsNullOrWhiteSpace(StringFormat))
             {
@@ -40,9 +40,9 @@ namespace DeviceManagerAdmin.MarkupExtension
         /// </summary>
         public static string GetLangRessource(string key)
         {
-            var ass = typeof(TranslateExtension).GetTypeInfo().Assembly;
-            AssemblyName assemblyName = ass.GetName();
-            ResourceManager resourceManager = new ResourceManager(assemblyName.Name + $".Ressources.Localization_" + AppConfiguration.Configuration.lang, ass);
+            var assembly = typeof(TranslateExtension).GetTypeInfo().Assembly;
+            AssemblyName assemblyName = assembly.GetName();
+            ResourceManager resourceManager = new ResourceManager(assemblyName.Name + ".Ressources.Localization_" + AppConfiguration.Configuration.lang, assembly);
             return resourceManager.GetString(key, CultureInfo.CurrentCulture);
         }
     }
