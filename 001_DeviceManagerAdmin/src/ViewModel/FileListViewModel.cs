@@ -51,9 +51,9 @@ namespace DeviceManagerAdmin.ViewModel
         /// The tapped name is stored in the shared DataService before navigation because
         /// ViewFileViewModel reads it in its constructor.
         /// </summary>
-        private async System.Threading.Tasks.Task OnViewFileTapped(string o)
+        private async System.Threading.Tasks.Task OnViewFileTapped(string fileName)
         {
-            DataService.getInstance().FileName = o;
+            DataService.getInstance().FileName = fileName;
             await OpenViewFile();
         }
 

@@ -104,9 +104,9 @@ namespace DeviceManagerAdmin.Factories.CustomFrame
             if (value.Equals(0)) { return TranslateExtension.GetLangRessource("CF_DATA_16_LSB"); }
             else if (value.Equals(1)) { return TranslateExtension.GetLangRessource("CF_DATA_16_MSB"); }
             else if (value.Equals(2)) { return TranslateExtension.GetLangRessource("CF_DATA_SIZE"); }
-            else if ((value >= 3) && (value <= 6)) { return "UUID32 " + ((int)(value - 3)).ToString(); }
-            else if ((value >= 16) && (value <= 31)) { return "UUID128 " + ((int)(value - 16)).ToString(); }
-            else if ((value >= 32) && (value <= 57)) { return "DATA " + ((int)(value - 32)).ToString(); }
+            else if ((value >= 3) && (value <= 6)) { return "UUID32 " + (value - 3).ToString(); }
+            else if ((value >= 16) && (value <= 31)) { return "UUID128 " + (value - 16).ToString(); }
+            else if ((value >= 32) && (value <= 57)) { return "DATA " + (value - 32).ToString(); }
             else { return TranslateExtension.GetLangRessource("UNKNOWN"); }
         }
         public static string getDataAssociated(int value)

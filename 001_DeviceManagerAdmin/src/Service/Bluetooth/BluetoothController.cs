@@ -133,17 +133,17 @@ namespace DeviceManagerAdmin.Service.Bluetooth
         }
 
 
-        private async void OnWhenAnyCharacteristicDiscovered(IGattCharacteristic y)
+        private async void OnWhenAnyCharacteristicDiscovered(IGattCharacteristic characteristic)
         {
             try
             {
-                if (y.Uuid.ToString().ToLower().Equals(UUID_RX))
+                if (characteristic.Uuid.ToString().ToLower().Equals(UUID_RX))
                 {
                     // Subscribes only when notifications are not already on. Each packet is
                     // decoded as UTF-8 and sent as GET_DATA.
-                    if (!y.IsNotifying)
+                    if (!characteristic.IsNotifying)
                     {
-                        await y.EnableNotifications(false).GetAwaiter();
+                        await characteristic.EnableNotifications(false).GetAwaiter();
                         if (Device.RuntimePlatform == Device.Android)
                         {
                             var pause = Plugin.BluetoothLE.Android.CrossBleAdapterAndroid.AndroidConfiguration.PauseBetweenInvocations;
@@ -152,20 +152,20 @@ namespace DeviceManagerAdmin.Service.Bluetooth
                             if (pause.TotalMilliseconds > 0) Task.Delay(pause).Wait();
                         }
 
-                        y.WhenNotificationReceived().Subscribe((data) =>
+                        characteristic.WhenNotificationReceived().Subscribe((data) =>
 
                         {
-                            var z = Encoding.UTF8.GetString(data.Data);
-                            MessagingCenter.Send((App)Application.Current, "GET_DATA", z);
+                            var text = Encoding.UTF8.GetString(data.Data);
+                            MessagingCenter.Send((App)Application.Current, "GET_DATA", text);
                         }, cts.Token);
                     }
                 }
 
 
                 // Connect checks this stored characteristic to decide whether to retry.
-                if (y.Uuid.ToString().Equals(UUID_TX))
+                if (characteristic.Uuid.ToString().Equals(UUID_TX))
                 {
-                    DataService.getInstance().CharacteristicTx = y;
+                    DataService.getInstance().CharacteristicTx = characteristic;
                 }
             }
             catch (Exception ex)

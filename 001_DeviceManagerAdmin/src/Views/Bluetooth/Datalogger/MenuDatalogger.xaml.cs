@@ -178,7 +178,7 @@ namespace DeviceManagerAdmin.Views.Bluetooth.Datalogger
         private static string Translate(string key)
         {
             // ProvideValue gets a null service provider, so TranslateExtension must not use it.
-            return (string)((IMarkupExtension)new TranslateExtension { Text = key }).ProvideValue(null);
+            return (string)new TranslateExtension { Text = key }.ProvideValue(null);
         }
     }
 }

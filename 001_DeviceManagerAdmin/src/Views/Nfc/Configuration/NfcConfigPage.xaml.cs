@@ -192,7 +192,7 @@ namespace DeviceManagerAdmin.Views.Nfc.Configuration
         private static string Translate(string key)
         {
             // Calls the markup extension directly, passing no service provider.
-            return (string)((IMarkupExtension)new TranslateExtension { Text = key }).ProvideValue(null);
+            return (string)new TranslateExtension { Text = key }.ProvideValue(null);
         }
     }
 }

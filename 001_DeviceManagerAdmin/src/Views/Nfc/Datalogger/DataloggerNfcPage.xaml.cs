@@ -162,8 +162,7 @@ namespace DeviceManagerAdmin.Views.Nfc.Datalogger
         /// assumes the translation comes back as a string.
         /// </summary>
         private static string Translate(string key) {
-            IMarkupExtension extension = new TranslateExtension { Text = key };
-            return (string)extension.ProvideValue(null);
+            return (string)new TranslateExtension { Text = key }.ProvideValue(null);
         }
 
         /// <summary>
