@@ -103,7 +103,7 @@ namespace DeviceManagerAdmin.Droid.Service
             String raw = String.Empty;
             int index = 0;
             int sizeRaw = 40;
-            Boolean firstTime = false;
+            Boolean sectorChanged = false;
 
             try
             {
@@ -119,8 +119,8 @@ namespace DeviceManagerAdmin.Droid.Service
                     readed = BitConverter.ToString(tag.ReadPages(index)).Replace("-", "");
                     // Page 4 holds the record header. A "03FF" marker means a two-byte length at
                     // hex offset 4; otherwise the length is a single byte at offset 2. The
-                    // firstTime flag stops page 4 of the second sector being parsed as a header.
-                    if (index == 4 && !firstTime)
+                    // sectorChanged flag stops page 4 of the second sector being parsed as a header.
+                    if (index == 4 && !sectorChanged)
                     {
                         if (readed.Contains("03FF"))
                         {
@@ -144,7 +144,7 @@ namespace DeviceManagerAdmin.Droid.Service
                             throw new TagLostException();
                         }
                         index = 0;
-                        firstTime = true;
+                        sectorChanged = true;
                     }
                 }
                 tag.Close();
