@@ -26,7 +26,7 @@ namespace DeviceManagerAdmin.Droid.Service
             return "";
         }
 
-        public void WriteTagiOS(String hew)
+        public void WriteTagiOS(String hex)
         {
             
         }

@@ -13,7 +13,7 @@ namespace DeviceManagerAdmin.Service.Nfc
 
         String ReadTagiOS();
 
-        void WriteTagiOS(String hew);
+        void WriteTagiOS(String hex);
 
         void ClearTagiOS();
     }
