@@ -15,8 +15,8 @@ namespace SyvoMex.Tools.Nfc
 
         private byte m_ulNdefLength;
 
-        private byte[] m_ucPayloadLength = new byte[4];
-        private byte[] m_pRawMessage = new byte[8092];
+        private byte[] m_ucPayloadLength = new byte[MAX_PAYLOAD_LENGTH];
+        private byte[] m_pRawMessage = new byte[MAX_BASE_MESSAGE_BUFFER];
 
         /// <summary>
         /// Parses a record header from the start of the data. Returns false for null or data longer
@@ -62,12 +62,12 @@ namespace SyvoMex.Tools.Nfc
             }
             else
             {
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < MAX_PAYLOAD_LENGTH; i++)
                 {
                     // Long form is big-endian: index 0 holds the most significant byte.
                     m_ucPayloadLength[i] = m_pRawMessage[i + m_ulNdefLength];
                 }
-                m_ulNdefLength += 4;
+                m_ulNdefLength += MAX_PAYLOAD_LENGTH;
             }
 
             // The id length byte is present only when the IL flag is set.
