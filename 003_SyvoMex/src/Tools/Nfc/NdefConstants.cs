@@ -23,7 +23,7 @@ namespace SyvoMex.Tools.Nfc
         /// Start and stop markers that bracket an NDEF message inside an NFC buffer.
         /// </summary>
         public static readonly byte START_NDEF_FRAME = 0x03;
-        public static readonly byte STOP_NDEF_FRAME = (byte) 0xFE;
+        public static readonly byte STOP_NDEF_FRAME = 0xFE;
 
         public static readonly string STR_APP_KEY = "r/json";
         public static readonly string STR_APP_KEY_ELASON = "r/eson";
