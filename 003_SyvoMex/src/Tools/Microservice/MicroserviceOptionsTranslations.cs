@@ -82,10 +82,10 @@ namespace SyvoMex.Tools.Microservice
 
             foreach (string sOption in splitOptions)
             {
-                uint uiTemp = 0;
-                if (uint.TryParse(sOption, out uiTemp))
+                uint uiOption = 0;
+                if (uint.TryParse(sOption, out uiOption))
                 {
-                    toret.Add(translateFromUint(uiTemp));
+                    toret.Add(translateFromUint(uiOption));
                 }
             }
 

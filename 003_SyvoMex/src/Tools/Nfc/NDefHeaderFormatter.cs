@@ -162,11 +162,11 @@ namespace SyvoMex.Tools.Nfc
         public void setTNF(int _iValue)
         {
             // Only the low three bits are kept; 9 becomes 1.
-            int iTmp = _iValue & 0x07;
+            int iTnf = _iValue & 0x07;
 
             // Clear the old TNF bits before OR-ing the new value, or old and new bits would mix.
             m_ucHeader &= 0xF8;
-            m_ucHeader |= (byte)iTmp;
+            m_ucHeader |= (byte)iTnf;
         }
 
         public byte getTypeLength()

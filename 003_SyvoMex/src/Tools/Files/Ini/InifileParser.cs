@@ -127,11 +127,11 @@ namespace SyvoMex.Tools.Files.Ini
                                 else
                                 {//contient la valeur
                                     // Split on the first '=' only, so the value may hold more.
-                                    string[] tmp = line.Split(new[] { KEY_C_INIFILE_SEP }, 2);
-                                    if (tmp.Length >= 2)
+                                    string[] keyValue = line.Split(new[] { KEY_C_INIFILE_SEP }, 2);
+                                    if (keyValue.Length >= 2)
                                     {
-                                        entry.key = tmp[0].Trim();
-                                        entry.value = tmp[1].Trim();
+                                        entry.key = keyValue[0].Trim();
+                                        entry.value = keyValue[1].Trim();
                                         if (line.Contains(KEY_SECTION_COMMENT))
                                         {//si il y a un commentaire
                                             entry.containCommentOnly = true;
