@@ -22,13 +22,13 @@ namespace SyvoMex.Model.Versionning
             {
                 // A JSON "null" gives no array, so the method returns true and softwareInfos is
                 // left unchanged. Invalid JSON is logged and the method returns false.
-                object jObj = JsonSerializer.Deserialize(json, typeof(SoftwareVersionInfo[]));
-                if (jObj is SoftwareVersionInfo[])
+                object deserialized = JsonSerializer.Deserialize(json, typeof(SoftwareVersionInfo[]));
+                if (deserialized is SoftwareVersionInfo[])
                 {
                     // The list is rebuilt on every successful parse, so earlier entries are
                     // dropped.
                     this.softwareInfos = new List<SoftwareVersionInfo>();
-                    SoftwareVersionInfo[] list = (jObj as SoftwareVersionInfo[]);
+                    SoftwareVersionInfo[] list = (deserialized as SoftwareVersionInfo[]);
                     foreach (SoftwareVersionInfo info in list)
                     {
                         // Each entry is copied into a new object.
