@@ -15,8 +15,8 @@ namespace SyvoMex.Tools.Nfc
 
         private byte m_ulNdefLength;
 
-        private byte[] m_ucPayloadLength = new byte[4];
-        private byte[] m_pRawMessage = new byte[8092];
+        private byte[] m_ucPayloadLength = new byte[MAX_PAYLOAD_LENGTH];
+        private byte[] m_pRawMessage = new byte[MAX_BASE_MESSAGE_BUFFER];
 
         /// <summary>
         /// Parses a record header from the start of the data. Returns false for null or data longer
@@ -62,12 +62,12 @@ namespace SyvoMex.Tools.Nfc
             }
             else
             {
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < MAX_PAYLOAD_LENGTH; i++)
                 {
                     // Long form is big-endian: index 0 holds the most significant byte.
                     m_ucPayloadLength[i] = m_pRawMessage[i + m_ulNdefLength];
                 }
-                m_ulNdefLength += 4;
+                m_ulNdefLength += MAX_PAYLOAD_LENGTH;
             }
 
             // The id length byte is present only when the IL flag is set.
@@ -162,11 +162,11 @@ namespace SyvoMex.Tools.Nfc
         public void setTNF(int _iValue)
         {
             // Only the low three bits are kept; 9 becomes 1.
-            int iTmp = _iValue & 0x07;
+            int iTnf = _iValue & 0x07;
 
             // Clear the old TNF bits before OR-ing the new value, or old and new bits would mix.
             m_ucHeader &= 0xF8;
-            m_ucHeader |= (byte)iTmp;
+            m_ucHeader |= (byte)iTnf;
         }
 
         public byte getTypeLength()
