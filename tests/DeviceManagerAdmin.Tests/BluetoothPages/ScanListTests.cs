@@ -5,9 +5,9 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xunit;
 using static DeviceManagerAdmin.Tests.AppHarness;
-using static DeviceManagerAdmin.Tests.BluetoothJobs.BleApp;
+using static DeviceManagerAdmin.Tests.BluetoothPages.BleApp;
 
-namespace DeviceManagerAdmin.Tests.BluetoothJobs
+namespace DeviceManagerAdmin.Tests.BluetoothPages
 {
     /// <summary>
     /// The scan list from the home page's Bluetooth tile: rows, search, filters and favourites.

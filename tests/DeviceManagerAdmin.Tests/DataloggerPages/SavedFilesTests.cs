@@ -6,9 +6,9 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xunit;
 using static DeviceManagerAdmin.Tests.AppHarness;
-using static DeviceManagerAdmin.Tests.DataloggerJobs.TagApp;
+using static DeviceManagerAdmin.Tests.DataloggerPages.TagApp;
 
-namespace DeviceManagerAdmin.Tests.DataloggerJobs
+namespace DeviceManagerAdmin.Tests.DataloggerPages
 {
     public class SavedFilesTests
     {

@@ -10,9 +10,9 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xunit;
 using static DeviceManagerAdmin.Tests.AppHarness;
-using static DeviceManagerAdmin.Tests.NfcJobs.NfcApp;
+using static DeviceManagerAdmin.Tests.NfcPages.NfcApp;
 
-namespace DeviceManagerAdmin.Tests.NfcJobs
+namespace DeviceManagerAdmin.Tests.NfcPages
 {
     public class MenuTests
     {

@@ -11,9 +11,9 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xunit;
 using static DeviceManagerAdmin.Tests.AppHarness;
-using static DeviceManagerAdmin.Tests.BluetoothJobs.BleApp;
+using static DeviceManagerAdmin.Tests.BluetoothPages.BleApp;
 
-namespace DeviceManagerAdmin.Tests.BluetoothJobs
+namespace DeviceManagerAdmin.Tests.BluetoothPages
 {
     /// <summary>
     /// A row of the scan list opens the tag's advertising page, its chart and its custom frame choice.

@@ -5,9 +5,9 @@ using DeviceManagerAdmin.Views.Widgets.Cards;
 using Xamarin.Forms;
 using Xunit;
 using static DeviceManagerAdmin.Tests.AppHarness;
-using static DeviceManagerAdmin.Tests.NfcJobs.NfcApp;
+using static DeviceManagerAdmin.Tests.NfcPages.NfcApp;
 
-namespace DeviceManagerAdmin.Tests.NfcJobs
+namespace DeviceManagerAdmin.Tests.NfcPages
 {
     public class ReadTests
     {

@@ -5,9 +5,9 @@ using DeviceManagerAdmin.ViewModel.Bluetooth.Datalogger;
 using DeviceManagerAdmin.Views.Bluetooth.Datalogger;
 using Xunit;
 using static DeviceManagerAdmin.Tests.AppHarness;
-using static DeviceManagerAdmin.Tests.DataloggerJobs.TagApp;
+using static DeviceManagerAdmin.Tests.DataloggerPages.TagApp;
 
-namespace DeviceManagerAdmin.Tests.DataloggerJobs
+namespace DeviceManagerAdmin.Tests.DataloggerPages
 {
     public class DataloggerPageTests
     {

@@ -13,10 +13,10 @@ using ElaTagClassLibrary.ElaTags.Common.Configuration;
 using Xamarin.Forms;
 using static DeviceManagerAdmin.Tests.AppHarness;
 
-namespace DeviceManagerAdmin.Tests.NfcJobs
+namespace DeviceManagerAdmin.Tests.NfcPages
 {
     /// <summary>
-    /// Tags made as the Droid Tools write them, and the views of the NFC pages, for the NFC jobs' tests.
+    /// Tags made as the Droid Tools write them, and the views of the NFC pages, for the NFC page tests.
     /// </summary>
     public static class NfcApp
     {

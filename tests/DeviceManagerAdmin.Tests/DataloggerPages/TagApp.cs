@@ -12,7 +12,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using static DeviceManagerAdmin.Tests.AppHarness;
 
-namespace DeviceManagerAdmin.Tests.DataloggerJobs
+namespace DeviceManagerAdmin.Tests.DataloggerPages
 {
     /// <summary>
     /// From the app's start to a simulated tag's advertising page, and the dialogs seen on the way.
@@ -33,8 +33,8 @@ namespace DeviceManagerAdmin.Tests.DataloggerJobs
         /// </summary>
         public static void Reset(params string[] answers)
         {
-            Preferences.StorePath = Path.Combine(Path.GetTempPath(), "DeviceManagerAdmin.DataloggerJobs", "preferences.json");
-            Android.App.Application.ExternalFilesPath = Path.Combine(Path.GetTempPath(), "DeviceManagerAdmin.DataloggerJobs", "files");
+            Preferences.StorePath = Path.Combine(Path.GetTempPath(), "DeviceManagerAdmin.DataloggerPages", "preferences.json");
+            Android.App.Application.ExternalFilesPath = Path.Combine(Path.GetTempPath(), "DeviceManagerAdmin.DataloggerPages", "files");
             if (Directory.Exists(Android.App.Application.ExternalFilesPath))
                 Directory.Delete(Android.App.Application.ExternalFilesPath, true);
             UserDialogs.Shown.Clear();

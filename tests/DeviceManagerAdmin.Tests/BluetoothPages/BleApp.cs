@@ -8,10 +8,10 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using static DeviceManagerAdmin.Tests.AppHarness;
 
-namespace DeviceManagerAdmin.Tests.BluetoothJobs
+namespace DeviceManagerAdmin.Tests.BluetoothPages
 {
     /// <summary>
-    /// Tags in the air and the views of the scan list, for the Bluetooth jobs' tests.
+    /// Tags in the air and the views of the scan list, for the Bluetooth page tests.
     /// </summary>
     public static class BleApp
     {
@@ -21,7 +21,7 @@ namespace DeviceManagerAdmin.Tests.BluetoothJobs
         /// </summary>
         public static BluetoothPage OpenScanList(params SimulatedTag[] tags)
         {
-            Preferences.StorePath = Path.Combine(Path.GetTempPath(), "DeviceManagerAdmin.BluetoothJobs", "preferences.json");
+            Preferences.StorePath = Path.Combine(Path.GetTempPath(), "DeviceManagerAdmin.BluetoothPages", "preferences.json");
             Preferences.Clear();
             SimulatedAir.Reset();
             foreach (var tag in tags)

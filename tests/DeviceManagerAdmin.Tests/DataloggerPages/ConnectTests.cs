@@ -4,9 +4,9 @@ using DeviceManagerAdmin.Views.Bluetooth;
 using DeviceManagerAdmin.Views.Bluetooth.Connect;
 using Xunit;
 using static DeviceManagerAdmin.Tests.AppHarness;
-using static DeviceManagerAdmin.Tests.DataloggerJobs.TagApp;
+using static DeviceManagerAdmin.Tests.DataloggerPages.TagApp;
 
-namespace DeviceManagerAdmin.Tests.DataloggerJobs
+namespace DeviceManagerAdmin.Tests.DataloggerPages
 {
     public class ConnectTests
     {

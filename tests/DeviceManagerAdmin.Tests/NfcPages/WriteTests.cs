@@ -6,9 +6,9 @@ using DeviceManagerAdmin.ViewModel.Nfc;
 using Xamarin.Forms;
 using Xunit;
 using static DeviceManagerAdmin.Tests.AppHarness;
-using static DeviceManagerAdmin.Tests.NfcJobs.NfcApp;
+using static DeviceManagerAdmin.Tests.NfcPages.NfcApp;
 
-namespace DeviceManagerAdmin.Tests.NfcJobs
+namespace DeviceManagerAdmin.Tests.NfcPages
 {
     public class WriteTests
     {

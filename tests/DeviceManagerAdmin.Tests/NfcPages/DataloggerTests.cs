@@ -7,9 +7,9 @@ using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
 using Xunit;
 using static DeviceManagerAdmin.Tests.AppHarness;
-using static DeviceManagerAdmin.Tests.NfcJobs.NfcApp;
+using static DeviceManagerAdmin.Tests.NfcPages.NfcApp;
 
-namespace DeviceManagerAdmin.Tests.NfcJobs
+namespace DeviceManagerAdmin.Tests.NfcPages
 {
     public class DataloggerTests
     {
